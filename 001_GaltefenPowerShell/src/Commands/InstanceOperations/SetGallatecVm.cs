@@ -1,0 +1,132 @@
+namespace Galtefen.PowerShell.Commands.InstanceOperations
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Management.Automation;
+    using PowerShell.Framework;
+    using PowerShell.Generated.Model;
+    using Resources;
+    using Annotations;
+
+    /// <summary>
+    /// This command updates the moved-to-cloud Virtual Machine properties.
+    /// </summary>
+    [Cmdlet(VerbsCommon.Set, "GallatecVm")]
+    [UsedImplicitly]
+    public class SetGallatecVm : InstanceOperation<TaskId>
+    {
+        [UsedImplicitly]
+        [Parameter(Mandatory = false,
+            HelpMessageBaseName = "HelpMessages",
+            HelpMessageResourceId = "runInCloudInstanceType")]
+        public string InstanceType { get; set; }
+
+        [UsedImplicitly]
+        [Parameter(Mandatory = false,
+            HelpMessageBaseName = "HelpMessages",
+            HelpMessageResourceId = "runInCloudSecurityGroups")]
+        public List<string> SecurityGroupIds { get; set; }
+
+        [UsedImplicitly]
+        [Parameter(Mandatory = false,
+            HelpMessageBaseName = "HelpMessages",
+            HelpMessageResourceId = "runInCloudSecurityGroups")]
+        public List<string> NetworkTags { get; set; }
+
+        [UsedImplicitly]
+        [Parameter(Mandatory = false,
+            HelpMessageBaseName = "HelpMessages",
+            HelpMessageResourceId = "runInCloudStoragePolicy")]
+        public StoragePolicy? StoragePolicy { get; set; }
+
+        protected override string OperationName => "Set-GallatecVm";
+
+        protected override void BeginProcessing()
+        {
+            // Network tags and security groups are alternatives; giving both non-empty ends the
+            // command before any VM is touched.
+            if (CheckParameterIsNotEmpty(NetworkTags) &&
+                CheckParameterIsNotEmpty(SecurityGroupIds))
+            {
+                ThrowTerminatingError(new ErrorRecord(new Exception(Exceptions.NetworkTagsSecurityGroupException),
+                    ErrorId.BadInput, ErrorCategory.InvalidData, null));
+            }
+
+            base.BeginProcessing();
+        }
+
+
+        /// <summary>
+        /// Null and empty lists both count as not given.
+        /// </summary>
+        private bool CheckParameterIsNotEmpty(List<string> list)
+        {
+            return (list != null) && list.Any();
+        }
+
+        protected override Func<ManagedVmDescription, MgmtResult<TaskId>> Operation
+        {
+            get
+            {
+                return vm =>
+                {
+                    ReconfigureVmRequest req;
+
+                    var vmOrigin = vm.Target;
+                    
+                    var vmtype = vmOrigin.GetType();
+                    // Security groups apply only to AWS and Azure targets and network tags only to
+                    // GCP. A mismatch for any VM ends the whole pipeline, even if earlier VMs were
+                    // already reconfigured.
+                    if ((vmtype == typeof(AwsInstanceInfo) || vmtype == typeof(AzureVmInfo)) &&
+                        CheckParameterIsNotEmpty(NetworkTags)
+                        || (vmtype == typeof(GcpVmInfo) && CheckParameterIsNotEmpty(SecurityGroupIds)))
+                    {
+                        ThrowTerminatingError(new ErrorRecord(new Exception(Exceptions.NetworkTagsSecurityGroupException),
+                            ErrorId.BadInput, ErrorCategory.InvalidData, null));
+                    }
+
+                    // The request type must match the exact runtime type of the target, so
+                    // subclasses fall through to the unknown-type error.
+                    if (vmtype == typeof(AwsInstanceInfo))
+                    {
+                        var update = new AwsReconfigureVmRequest {
+                            InstanceType = InstanceType, StoragePolicy = StoragePolicy,
+                            SecurityGroupIds = SecurityGroupIds };
+
+                        req = update;
+                    }
+
+                    else if (vmtype == typeof(AzureVmInfo))
+                    {
+                        // Unset parameters stay null; the request carries only what the user
+                        // supplied.
+                        var update = new AzureReconfigureVmRequest { InstanceType = InstanceType, StoragePolicy = StoragePolicy,
+                            SecurityGroupIds = SecurityGroupIds};
+
+                        req = update;
+                    }
+
+                    else if (vmtype == typeof(GcpVmInfo))
+                    {
+                        var update = new GcpReconfigureVmRequest { InstanceType = InstanceType, StoragePolicy = StoragePolicy,
+                            NetworkTags = NetworkTags };
+
+                        req = update;
+                    }
+
+                    else
+                    {
+                        // Thrown inside the lambda, so it reaches whatever handles the Operation
+                        // call for this VM.
+                        throw new ArgumentException("Unknown cloud VM info: " + vmtype);
+                    }
+                    return MgmtApi.ReconfigureManagedVm(GetVmGallatecId(vm), req);
+                };
+            }
+        }
+
+        protected override bool IsAsync() => false;
+    }
+}

@@ -1,0 +1,15 @@
+using System.Management.Automation;
+
+namespace Galtefen.PowerShell.Framework.DynamicParameters.MoveGallatecVm
+{
+    public class RunInCloudParameters : RunInCloudWithPricingModelParameters
+    {
+        /// <summary>
+        /// Case-insensitive, so the stored string may differ in case from these names.
+        /// </summary>
+        [ValidateSet(new[] { "Writeback", "WriteIsolation" }, IgnoreCase = true)]
+        [Parameter(Mandatory = false, HelpMessageBaseName = "HelpMessages",
+            HelpMessageResourceId = "runInCloudStoragePolicy")]
+        public string StoragePolicy { get; set; }
+    }
+}
