@@ -18,6 +18,8 @@ namespace Galtefen.PowerShell.Commands
     /// </summary>
     public class PSCmdletCommon : PSCmdlet
     {
+        protected const string HelpMessageBaseName = "HelpMessages";
+
         protected MgmtApiErrorHandler MgmtApi;
 
         /// <summary>
@@ -115,16 +117,16 @@ namespace Galtefen.PowerShell.Commands
             return pageRequest;
         }
 
-        protected List<ManagedVmDescription> FilterManagedVms(List<string> vms, bool reportUnmanaged, bool filterByOriginId)
+        protected List<ManagedVmDescription> FilterManagedVms(List<string> vms, bool reportUnmanaged = true, bool getVcenterVm = true)
         {
-            return GetVms(vms, reportUnmanaged, filterByOriginId, getOnlyManagedVms: true);
+            return GetVms(vms, reportUnmanaged, getVcenterVm, getOnlyManagedVms: true);
         }
 
         protected List<ManagedVmDescription> FilteredVmSet = new List<ManagedVmDescription>();
 
-        protected List<ManagedVmDescription> GetVmsIncludingUnmanaged(List<string> vms, bool reportUnmanaged, bool filterByOriginId)
+        protected List<ManagedVmDescription> GetVmsIncludingUnmanaged(List<string> vms, bool warn, bool filterByOriginId = true)
         {
-            return GetVms(vms, reportUnmanaged, filterByOriginId, getOnlyManagedVms: false);
+            return GetVms(vms, warn, filterByOriginId, getOnlyManagedVms: false);
         }
 
         /// <summary>

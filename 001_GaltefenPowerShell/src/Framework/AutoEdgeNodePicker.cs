@@ -18,7 +18,7 @@ namespace Galtefen.PowerShell.Framework
             // node.
             switch (ceObject.CloudProvider)
             {
-                case CloudProvider.AWS:
+                case CloudProvider.Aws:
                     return AutoChooseEdgeNodeAws(parentCmdlet, mgmtApi, userEdgeNode, (AwsCloudExtension)ceObject.CloudInfo, ceObject.CloudExtensionId, userSubnet);
                 default:
                     return AutoChooseEdgeNodeAzure(parentCmdlet, userEdgeNode);
@@ -65,7 +65,7 @@ namespace Galtefen.PowerShell.Framework
             }
             var availabilityZone = AWSAvailabilityZone.GetAvailabilityZone(subnetList, userSubnet);
             parentCmdlet.WriteVerbose(string.Format(AuditMessages.AuditAvailabilityZone, availabilityZone));
-            var edgeA = (AwsCloudEdge)getCloudEdge(awsCloudInfo, EdgeNode.A);
+            var edgeA = (AwsCloudEdge)getCloudEdge(awsCloudInfo, EdgeNode.NodeA);
             // An unknown zone, or one matching edge A's zone, picks NodeA; any other zone picks
             // NodeB.
             if (string.IsNullOrEmpty(availabilityZone) || string.Equals(availabilityZone, edgeA.AvailabilityZone, System.StringComparison.OrdinalIgnoreCase))
@@ -79,8 +79,8 @@ namespace Galtefen.PowerShell.Framework
         {
             // Both edges must be present; a missing one returns null and throws on
             // AvailabilityZone.
-            var edgeA = (AwsCloudEdge)getCloudEdge(awsCloudInfo, EdgeNode.A);
-            var edgeB = (AwsCloudEdge)getCloudEdge(awsCloudInfo, EdgeNode.B);
+            var edgeA = (AwsCloudEdge)getCloudEdge(awsCloudInfo, EdgeNode.NodeA);
+            var edgeB = (AwsCloudEdge)getCloudEdge(awsCloudInfo, EdgeNode.NodeB);
 
             return string.Equals(edgeA.AvailabilityZone, edgeB.AvailabilityZone, System.StringComparison.OrdinalIgnoreCase);
         }

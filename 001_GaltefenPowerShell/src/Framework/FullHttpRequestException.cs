@@ -34,7 +34,7 @@ namespace Galtefen.PowerShell.Framework
     /// <summary>
     /// Contains full HTTP exception info, including the error message sent by the server as part of the response.
     /// </summary>
-    public class FullHttpRequestException : HttpRequestException
+    public class FullHttpRequestException : System.Net.Http.HttpRequestException
     {
         public ErrorInfo ErrorInfo { get; private set; }
 

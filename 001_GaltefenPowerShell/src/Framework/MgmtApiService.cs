@@ -314,10 +314,10 @@ namespace Galtefen.PowerShell.Framework
 
             // The storage policy is set only for a run-in-cloud move; for clone and offline
             // migration it stays at its default, and the writeback flag is then ignored.
-            if (runMode == RunMode.Run)
+            if (runMode == RunMode.Normal)
             {
-                // Writeback true selects ObservationalWriteback, false selects Normal.
-                var policy = writeback ? StoragePolicy.ObservationalWriteback : StoragePolicy.Normal;
+                // Writeback true selects Writeback, false selects WriteIsolation.
+                var policy = writeback ? StoragePolicy.Writeback : StoragePolicy.WriteIsolation;
                 req.StoragePolicy = policy;
             }
             
@@ -341,7 +341,7 @@ namespace Galtefen.PowerShell.Framework
 
         public TaskId RunInGcpCloud(string vmId, string ceId, string instanceType, string userSubnetId, string address, string edgeNode, bool writeback, List<string> netwrkTags, string targetInstanceName, string cloudDetailsName, string projectId, string serviceAccountId, bool useEphemeral, string publicIp, string osLicenseType, List<Tag> featureFlags)
         {
-            var req = CreateMoveToGcpRequest(vmId,instanceType, userSubnetId, address,edgeNode, writeback, RunMode.Run, netwrkTags, targetInstanceName, cloudDetailsName, projectId, serviceAccountId, useEphemeral, publicIp, osLicenseType, featureFlags);
+            var req = CreateMoveToGcpRequest(vmId,instanceType, userSubnetId, address,edgeNode, writeback, RunMode.Normal, netwrkTags, targetInstanceName, cloudDetailsName, projectId, serviceAccountId, useEphemeral, publicIp, osLicenseType, featureFlags);
             return RunInCloudInternal(ceId, req);
         }
 
@@ -354,13 +354,13 @@ namespace Galtefen.PowerShell.Framework
         {
             // Offline migration always passes writeback false, so the flag can never affect this
             // request.
-            var req = CreateMoveToGcpRequest(vmId,instanceType, userSubnetId,address,edgeNode, false, RunMode.OfflineMigration, networkTags, targetInstanceName, cloudDetailsName, projectId, serviceAccountId, useEphemeral, publicIp, osLicenseType, featureFlags);
+            var req = CreateMoveToGcpRequest(vmId,instanceType, userSubnetId,address,edgeNode, false, RunMode.Offline, networkTags, targetInstanceName, cloudDetailsName, projectId, serviceAccountId, useEphemeral, publicIp, osLicenseType, featureFlags);
             return OfflineMigrationInternal(ceId, req, storageParams);
         }
 
         public TaskId FullMigrationGcp(string vmId, string ceId, string instanceType, string userSubnetId, string address, string edgeNode, bool writeback, TargetStorageSpec storageParams, List<string> networkTags, string targetInstanceName, string cloudDetailName, string projectId, string serviceAccountId, bool useEphemeral, string publicIp, string osLicenseType, List<Tag> featureFlags)
         {
-            var req = CreateMoveToGcpRequest(vmId, instanceType, userSubnetId, address, edgeNode, writeback, RunMode.Run, networkTags, targetInstanceName, cloudDetailName, projectId, serviceAccountId, useEphemeral, publicIp, osLicenseType, featureFlags);
+            var req = CreateMoveToGcpRequest(vmId, instanceType, userSubnetId, address, edgeNode, writeback, RunMode.Normal, networkTags, targetInstanceName, cloudDetailName, projectId, serviceAccountId, useEphemeral, publicIp, osLicenseType, featureFlags);
             return FullMigrationInternal(ceId, req, storageParams);
         }
 

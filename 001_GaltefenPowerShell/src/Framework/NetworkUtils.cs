@@ -83,7 +83,7 @@ namespace Galtefen.PowerShell.Framework
                 var ipv4Properties = nic.GetIPProperties().GetIPv4Properties();
                 return ipv4Properties.IsAutomaticPrivateAddressingActive;
             }
-            catch (NetworkInformationException)
+            catch (Exception e) when (e is NetworkInformationException || e is PlatformNotSupportedException)
             {
                 return false;
             }

@@ -2,7 +2,7 @@ using Galtefen.PowerShell.Generated.Model;
 
 namespace Galtefen.PowerShell.ModelHelper
 {
-    public class EnumUtils
+    public static class EnumUtils
     {
         /// <summary>
         /// Derives the provider from the runtime type of the cloud info; an unknown or null value
@@ -12,36 +12,36 @@ namespace Galtefen.PowerShell.ModelHelper
         {
             if (vmDescriptionBase is AwsInstanceInfo)
             {
-                return CloudProvider.AWS;
+                return CloudProvider.Aws;
             }
 
             if (vmDescriptionBase is AzureVmInfo)
             {
-                return CloudProvider.AZURE;
+                return CloudProvider.Azure;
             }
 
             if (vmDescriptionBase is GcpVmInfo)
             {
-                return CloudProvider.GCP;
+                return CloudProvider.Gcp;
             }
 
             throw new System.ArgumentException("Failed to find Cloud provider for: " + vmDescriptionBase);
         }
 
         /// <summary>
-        /// Completed, Failed and Cancelled are final; null and every other state count as still
+        /// Succeeded, Failed and Cancelled are final; null and every other state count as still
         /// running.
         /// </summary>
-        public static bool IsFinalState(TaskState? taskState)
+        public static bool IsFinalState(this TaskState? taskState)
         {
-            return TaskState.Completed.Equals(taskState) ||
+            return TaskState.Succeeded.Equals(taskState) ||
                    TaskState.Failed.Equals(taskState) ||
                    TaskState.Cancelled.Equals(taskState);
         }
 
-        public static bool IsFinishedSuccessfully(TaskState? taskState)
+        public static bool IsFinishedSuccessfully(this TaskState? taskState)
         {
-            return TaskState.Completed.Equals(taskState);
+            return TaskState.Succeeded.Equals(taskState);
         }
 
     }

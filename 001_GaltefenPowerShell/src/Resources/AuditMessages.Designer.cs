@@ -48,7 +48,7 @@ namespace Galtefen.PowerShell.Resources {
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Adding VM {0} to the work queue. Currently {1} VMs of this set remain..
+        ///   Looks up a localized string similar to Adding VM {0} to the work queue..
         /// </summary>
         public static string AuditAddVmToWorkingQueue {
             get {
@@ -138,7 +138,7 @@ namespace Galtefen.PowerShell.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Performing operation on VM {0}({1}: {2}) out of {3} vms: .
+        ///   Looks up a localized string similar to Performing operation on VM {0}: .
         /// </summary>
         public static string AuditPerformingOperationOnVm {
             get {
@@ -237,7 +237,7 @@ namespace Galtefen.PowerShell.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Working on row {0} out of {1} (vm {2}).
+        ///   Looks up a localized string similar to Working on vm {0}.
         /// </summary>
         public static string AuditWorkingOnVm {
             get {
@@ -255,7 +255,7 @@ namespace Galtefen.PowerShell.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Completed {0}% out of {1} instance(s).
+        ///   Looks up a localized string similar to Running {0} on instance(s).
         /// </summary>
         public static string InstancesProgressReport {
             get {
@@ -318,7 +318,7 @@ namespace Galtefen.PowerShell.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Test-velosclone VM {0}.
+        ///   Looks up a localized string similar to Test-clone VM {0}.
         /// </summary>
         public static string TestCloneProgress {
             get {

@@ -33,6 +33,8 @@ namespace Galtefen.PowerShell.Generated.Model {
         /// <value>A list of network tags that are defined as default workload network to bind to unbound VMs (if unbound bindings are configured)</value>
         [DataMember(Name="workloadDefaultNetworkTags", EmitDefaultValue=true)]
         public List<string> WorkloadDefaultNetworkTags { get; set; }
+        [DataMember(Name="cloudCredentials", EmitDefaultValue=true)]
+        public CloudCredentials CloudCredentials { get; set; }
         /// <summary>
         /// Returns the string presentation of the object
         /// </summary>

@@ -30,7 +30,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
                 // AWS and Azure have their own queries; any other provider falls through to the
                 // GCP machine-type query.
                 MgmtResult<IList<InstanceType>> mgmtResult = 
-                    (mgmtResultforDetails.Response.StateInfo.CloudProvider == CloudProvider.AWS) ?
+                    (mgmtResultforDetails.Response.StateInfo.CloudProvider == CloudProvider.Aws) ?
                      MgmtApi.GetAwsCeInstanceTypes(ceId) :
                        ((mgmtResultforDetails.Response.StateInfo.CloudProvider == CloudProvider.Azure) ? MgmtApi.GetAzureVmSizes(ceId) : MgmtApi.GetGcpMachineTypes(ceId));
 

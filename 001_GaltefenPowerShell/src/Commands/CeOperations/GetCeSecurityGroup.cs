@@ -3,7 +3,6 @@ using Galtefen.PowerShell.Framework;
 using Galtefen.PowerShell.Generated.Model;
 using Galtefen.PowerShell.Resources;
 using Galtefen.PowerShell.Commands.InstanceOperations;
-using Galtefen.PowerShell.Generated.Runtime.Client;
 using Galtefen.PowerShell.ModelHelper;
 using Galtefen.PowerShell.ModelHelper.CloudExtension;
 

@@ -172,7 +172,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
                 CloudEdgeSubnetA = CloudEdgeSubnet,
                 CloudEdgeSubnetB = SecondaryCloudEdgeSubnet,
                 CeSize = Size,
-                LicenseType = LicenseType.Vlun,
+                LicenseType = LicenseType.GaltefenIssued,
                 PrimaryFrontendZone = PrimaryFrontendZone,
                 SecondaryFrontendZone = SecondaryFrontendZone,
                 InfraNetworkTags = GetValidList(InfraNetworkTags),

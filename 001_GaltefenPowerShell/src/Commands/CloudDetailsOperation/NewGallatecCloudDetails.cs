@@ -3,8 +3,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Management.Automation;
-using Galtefen.PowerShell.Generated.Api;
 using Galtefen.PowerShell.Generated.Model;
+using Galtefen.PowerShell.Resources;
 
 namespace Galtefen.PowerShell.Commands.CloudDetailsOperation
 {

@@ -2,8 +2,8 @@ using Galtefen.PowerShell.Framework;
 using System;
 using System.Management.Automation;
 using System.Security;
-using Galtefen.PowerShell.Generated.Api;
 using Galtefen.PowerShell.Generated.Model;
+using Galtefen.PowerShell.Resources;
 
 namespace Galtefen.PowerShell.Commands.CloudDetailsOperation
 {

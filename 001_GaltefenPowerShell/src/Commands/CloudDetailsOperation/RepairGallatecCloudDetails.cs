@@ -1,7 +1,7 @@
 using Galtefen.PowerShell.Framework;
 using System.Management.Automation;
-using Galtefen.PowerShell.Generated.Api;
 using Galtefen.PowerShell.Generated.Model;
+using Galtefen.PowerShell.Resources;
 
 namespace Galtefen.PowerShell.Commands.CloudDetailsOperation
 {

@@ -1,8 +1,8 @@
 using Galtefen.PowerShell.Framework;
 using System;
 using System.Management.Automation;
-using Galtefen.PowerShell.Generated.Api;
 using Galtefen.PowerShell.Generated.Model;
+using Galtefen.PowerShell.Resources;
 
 namespace Galtefen.PowerShell.Commands.CloudOperations
 {

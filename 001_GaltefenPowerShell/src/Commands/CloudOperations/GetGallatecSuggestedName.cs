@@ -1,6 +1,7 @@
 using System;
 using System.Management.Automation;
 using Galtefen.PowerShell.Framework;
+using Galtefen.PowerShell.Resources;
 
 namespace Galtefen.PowerShell.Commands.CloudOperations
 {

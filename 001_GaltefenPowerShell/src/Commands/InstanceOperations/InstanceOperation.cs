@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Management.Automation;
-using Galtefen.PowerShell.Exceptions;
 using Galtefen.PowerShell.Generated.Model;
 using Galtefen.PowerShell.ModelHelper;
 using Galtefen.PowerShell.Framework.DynamicParameters.MoveGallatecVm;

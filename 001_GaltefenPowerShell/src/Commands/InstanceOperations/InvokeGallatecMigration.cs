@@ -7,7 +7,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     using PowerShell.Framework.DynamicParameters;
     using PowerShell.Framework.DynamicParameters.MoveGallatecVm;
     using PowerShell.Generated.Model;
-    using Annotations;
+    using JetBrains.Annotations;
     using Resources;
 
     /// <summary>
@@ -108,7 +108,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
                         selectedEdgeNode, writeback, storageSpec, _runInCloudContext.NetworkTags,
                         _runInCloudContext.TargetInstanceName, _runInCloudContext.CloudDetailsName,
                         _runInCloudContext.ProjectId, _runInCloudContext.ServiceAccountId,
-                        _runInCloudContext.UseEphemeralExternalIp.Value, _runInCloudContext.PublicIp,
+                        _runInCloudContext.UseEphemeralExternalIp.IsPresent, _runInCloudContext.PublicIp,
                         _runInCloudContext.OsLicenseType, _runInCloudContext.featureFlags);
                 default:
                     throw new ArgumentException("Unknown cloud provider: " + _runInCloudContext.CloudExtension.CloudProvider);

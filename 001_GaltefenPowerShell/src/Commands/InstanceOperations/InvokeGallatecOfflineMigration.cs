@@ -12,13 +12,13 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     public class InvokeGallatecOfflineMigration : InvokeGallatecMigration
     {
         /// <summary>
-        /// The offline-migration parameters are built here, so runInCloudContext is null until
+        /// The offline-migration parameters are built here, so _runInCloudContext is null until
         /// PowerShell asks for dynamic parameters.
         /// </summary>
         public override object GetDynamicParameters()
         {
-            runInCloudContext = new RunInCloudBaseParameters();
-            return runInCloudContext;
+            _runInCloudContext = new RunInCloudBaseParameters();
+            return _runInCloudContext;
         }
 
         protected override string OperationName { get { return "Invoke-GallatecOfflineMigration"; } }
@@ -29,22 +29,20 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
         /// </summary>
         protected override MgmtResult<TaskId> FullMigrateSingleVm(string vmId, TargetStorageSpec storageSpec, string userSubnetId, string selectedEdgeNode, bool writeback)
         {
-            switch (runInCloudContext.CloudExtension.CloudProvider)
+            switch (_runInCloudContext.CloudExtension.CloudProvider)
             {
                 case CloudProvider.Gcp:
-                    // UseEphemeralExternalIp is read with .Value, so a null value throws
-                    // InvalidOperationException before the API call.
-                    return MgmtApi.OfflineMigrationGcp(vmId, runInCloudContext.CloudExtension.CloudExtensionId,
-                        runInCloudContext.InstanceType, runInCloudContext.NetworkTags, userSubnetId,
-                        runInCloudContext.StaticAddress, selectedEdgeNode, storageSpec,
-                        runInCloudContext.TargetInstanceName, runInCloudContext.CloudDetailsName,
-                        runInCloudContext.ProjectId, runInCloudContext.ServiceAccountId,
-                        runInCloudContext.UseEphemeralExternalIp.Value,
-                        runInCloudContext.PublicIp,
-                        runInCloudContext.OsLicenseType,
-                        runInCloudContext.featureFlags);
+                    return MgmtApi.OfflineMigrationGcp(vmId, _runInCloudContext.CloudExtension.CloudExtensionId,
+                        _runInCloudContext.InstanceType, _runInCloudContext.NetworkTags, userSubnetId,
+                        _runInCloudContext.StaticAddress, selectedEdgeNode, storageSpec,
+                        _runInCloudContext.TargetInstanceName, _runInCloudContext.CloudDetailsName,
+                        _runInCloudContext.ProjectId, _runInCloudContext.ServiceAccountId,
+                        _runInCloudContext.UseEphemeralExternalIp.IsPresent,
+                        _runInCloudContext.PublicIp,
+                        _runInCloudContext.OsLicenseType,
+                        _runInCloudContext.featureFlags);
                 default:
-                    throw new ArgumentException("Unknown cloud provider: " + runInCloudContext.CloudExtension.CloudProvider);
+                    throw new ArgumentException("Unknown cloud provider: " + _runInCloudContext.CloudExtension.CloudProvider);
             }
         }
     }

@@ -103,7 +103,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
                     try
                     {
                         WriteVerbose(string.Format(Resources.AuditMessages.AuditWorkingOnVm, vm.Origin.EntityId));
-                        MgmtResult<TaskId> taskId = MgmtApi.RunOnPrem(GetVmGallatecId(vm), forceRunOnPrem: runOnPremContext.Force.ToBool());
+                        MgmtResult<TaskId> taskId = MgmtApi.RunOnPrem(GetVmGallatecId(vm), forceMoveBack: runOnPremContext.Force.ToBool());
                         if (Framework.Status.Failure.Equals(taskId.ResultStatus))
                         {
                             WriteError(PSCmdletCommon.RebuildErrorRecord(taskId.ErrorInfo));
@@ -149,11 +149,11 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
                     MgmtResult<TaskId> taskId;
                     switch (runInCloudContext.CloudExtension.CloudProvider)
                     {
-                        case CloudProvider.GCP:
+                        case CloudProvider.Gcp:
                             taskId = MgmtApi.RunInGcpCloud(
-                                vmId: vm, cloudExtensionId: runInCloudContext.CloudExtension.CloudExtensionId, instanceType: runInCloudContext.InstanceType,
-                                subnetId: subnetId, privateStaticIpAddress: runInCloudContext.StaticAddress, edgeNodeLabel: targetNodeLabel,
-                                writeback: recacheStorage, networkTags: runInCloudContext.NetworkTags, targetInstanceName: runInCloudContext.TargetInstanceName, cloudDetailsName: runInCloudContext.CloudDetailsName, projectId: runInCloudContext.ProjectId, serviceAccountId: runInCloudContext.ServiceAccountId, useEphemeralExternalIp: runInCloudContext.UseEphemeralExternalIp.Value, publicIp: runInCloudContext.PublicIp, osLicenseType: runInCloudContext.OsLicenseType, featureFlags: runInCloudContext.featureFlags);
+                                vmId: vm, ceId: runInCloudContext.CloudExtension.CloudExtensionId, instanceType: runInCloudContext.InstanceType,
+                                userSubnetId: subnetId, address: runInCloudContext.StaticAddress, edgeNode: targetNodeLabel,
+                                writeback: recacheStorage, networkTags: runInCloudContext.NetworkTags, targetInstanceName: runInCloudContext.TargetInstanceName, cloudDetailsName: runInCloudContext.CloudDetailsName, projectId: runInCloudContext.ProjectId, serviceAccountId: runInCloudContext.ServiceAccountId, useEphemeral: runInCloudContext.UseEphemeralExternalIp.IsPresent, publicIp: runInCloudContext.PublicIp, osLicenseType: runInCloudContext.OsLicenseType, featureFlags: runInCloudContext.featureFlags);
                             break;
                         default:
                             // Only GCP is handled; any other provider fails each VM separately

@@ -7,9 +7,8 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     using PowerShell.Framework;
     using PowerShell.Framework.DynamicParameters.TestGallatecClone;
     using PowerShell.Generated.Model;
-    using Definitions;
     using Resources;
-    using Annotations;
+    using JetBrains.Annotations;
 
     /// <summary>
     /// This command runs new VM in the Cloud, not changing the status of the original VM.
@@ -114,7 +113,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
                     return MgmtApi.CloneToGcpCloud(vmId, _runInCloudContext.CloudExtension.CloudExtensionId,
                         _runInCloudContext.InstanceType, userSubnetId, _runInCloudContext.StaticAddress,
                         selectedEdgeNode, _runInCloudContext.NetworkTags, _runInCloudContext.TargetInstanceName,
-                        _runInCloudContext.ProjectId, _runInCloudContext.ServiceAccountId, _runInCloudContext.UseEphemeralExternalIp.Value,
+                        _runInCloudContext.ProjectId, _runInCloudContext.ServiceAccountId, _runInCloudContext.UseEphemeralExternalIp.IsPresent,
                         _runInCloudContext.PublicIp, _runInCloudContext.OsLicenseType, _runInCloudContext.featureFlags);
                 default:
                     throw new ArgumentException("Unknown cloud provider: " + _runInCloudContext.CloudExtension.CloudProvider);

@@ -7,7 +7,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     using PowerShell.Framework;
     using PowerShell.Generated.Model;
     using Resources;
-    using Annotations;
+    using JetBrains.Annotations;
 
     /// <summary>
     /// This command removes clone from the Workload Account in the Cloud.  

@@ -4,7 +4,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     using System.Management.Automation;
     using PowerShell.Framework;
     using PowerShell.Generated.Model;
-    using Annotations;
+    using JetBrains.Annotations;
     using Resources;
 
     /// <summary>

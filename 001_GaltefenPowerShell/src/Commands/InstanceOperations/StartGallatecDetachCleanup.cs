@@ -6,7 +6,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     using PowerShell.Framework;
     using PowerShell.Generated.Model;
     using Galtefen.PowerShell.Resources;
-    using Annotations;
+    using JetBrains.Annotations;
 
     /// <summary>
     /// This command Detach Vm that kept its native disks and UUID (as opposed to WriteBack/CacheFill).

@@ -6,8 +6,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     using PowerShell.Framework;
     using PowerShell.Generated.Model;
     using Galtefen.PowerShell.ModelHelper;
-    using Definitions;
-    using Annotations;
+    using JetBrains.Annotations;
     using Resources;
 
     /// <summary>

@@ -4,7 +4,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     using System.Management.Automation;
     using PowerShell.Framework;
     using PowerShell.Generated.Model;
-    using Annotations;
+    using JetBrains.Annotations;
 
     /// <summary>
     /// The command start upgrading OS of a Vm that was migrated to the cloud by VMWare. 

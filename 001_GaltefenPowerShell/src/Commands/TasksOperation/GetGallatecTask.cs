@@ -5,7 +5,6 @@ using System.Linq;
 using System.Management.Automation;
 using Galtefen.PowerShell.Framework;
 using Galtefen.PowerShell.Generated.Model;
-using Galtefen.PowerShell.Generated.Runtime.Client;
 using Galtefen.PowerShell.ModelHelper;
 using Galtefen.PowerShell.Resources;
 using System.Text.RegularExpressions;

@@ -82,8 +82,8 @@ namespace Galtefen.PowerShell.ModelHelper.CloudExtension
 
         private LicenseType GetLicenseType(CloudExtensionDescription cloudExtensionDescription)
         {
-            // A missing license type is shown as BYOL.
-            return cloudExtensionDescription.CloudInfo.LicenseType ?? Generated.Model.LicenseType.BYOL;
+            // A missing license type is shown as the vendor-issued licence, GaltefenIssued.
+            return cloudExtensionDescription.CloudInfo.LicenseType ?? Generated.Model.LicenseType.GaltefenIssued;
         }
 
         /// <summary>

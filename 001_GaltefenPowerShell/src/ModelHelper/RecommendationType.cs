@@ -1,0 +1,8 @@
+namespace Galtefen.PowerShell.ModelHelper
+{
+    public enum RecommendationType
+    {
+        PerformanceOptimized,
+        CostOptimized
+    }
+}

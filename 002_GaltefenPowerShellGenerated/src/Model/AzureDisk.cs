@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Text;
+using Newtonsoft.Json;
+
+namespace Galtefen.PowerShell.Generated.Model
+{
+    /// <summary>
+    /// Azure disk attached to a VM
+    /// </summary>
+    [DataContract]
+    public class AzureDisk : IEquatable<AzureDisk>
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="AzureDisk" /> class.
+        /// </summary>
+        [JsonConstructor]
+        public AzureDisk() { }
+
+        /// <summary>
+        /// Returns the string presentation of the object
+        /// </summary>
+        /// <returns>String presentation of the object</returns>
+        public override string ToString()
+        {
+            var sb = new StringBuilder();
+            sb.Append("AzureDisk: [");
+            if (sb.ToString().EndsWith(", "))
+                sb.Remove(sb.Length - 2, 2);
+            sb.Append("]");
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Returns true if objects are equal
+        /// </summary>
+        /// <param name="obj">Object to be compared</param>
+        /// <returns>Boolean</returns>
+        public override bool Equals(object obj)
+        {
+            return this.Equals(obj as AzureDisk);
+        }
+
+        /// <summary>
+        /// Returns true if AzureDisk instances are equal
+        /// </summary>
+        /// <param name="other">Instance of AzureDisk to be compared</param>
+        /// <returns>Boolean</returns>
+        public bool Equals(AzureDisk other)
+        {
+            if (other == null)
+                return false;
+
+            return true;
+        }
+
+        /// <summary>
+        /// Gets the hash code
+        /// </summary>
+        /// <returns>Hash code</returns>
+        public override int GetHashCode()
+        {
+            unchecked // Overflow is fine, just wrap
+            {
+                int hash = 41;
+                return hash;
+            }
+        }
+    }
+}
