@@ -19,7 +19,7 @@ namespace GaltefenManager
         public List<TaskDescription> Tasks { get; set; } = new List<TaskDescription>();
     }
 
-    public class ManagerState
+    public partial class ManagerState
     {
         public SeedData Data { get; private set; }
 
@@ -36,6 +36,11 @@ namespace GaltefenManager
         public TaskDescription FindTask(string id)
         {
             return Data.Tasks.FirstOrDefault(t => string.Equals(t.Id.Value, id, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public CloudExtensionDescription FindCe(string id)
+        {
+            return Data.CloudExtensions.FirstOrDefault(c => string.Equals(c.StateInfo.Id.Value, id, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>

@@ -56,6 +56,8 @@ namespace GaltefenManager
             var api = app.MapGroup("/galtefen/api/v411");
             api.MapGet("/about/mgmthealthcheck", () => Json.Ok(state.HealthCheck()));
             TaskRoutes.Map(api, state);
+            VmRoutes.Map(api, state);
+            CeRoutes.Map(api, state);
             return app;
         }
     }
