@@ -58,6 +58,8 @@ namespace GaltefenManager
             TaskRoutes.Map(api, state);
             VmRoutes.Map(api, state);
             CeRoutes.Map(api, state);
+            CloudRoutes.Map(api, state);
+            MgmtRoutes.Map(api, state, app);
             return app;
         }
     }
