@@ -6,7 +6,7 @@ namespace GaltefenManager
     /// <summary>
     /// The shape of seed.json: model objects in the same "_type" form the server writes.
     /// </summary>
-    public class SeedData
+    public partial class SeedData
     {
         public List<string> Datacenters { get; set; } = new List<string>();
         public List<ManagedVmDescription> Vms { get; set; } = new List<ManagedVmDescription>();
