@@ -78,7 +78,7 @@ namespace Galtefen.PowerShell.Commands.RecommendationsOperations
         /// The CloudDetails name of the instance.
         /// </summary>
         [AllowEmptyCollection]
-        [Parameter(Position = 2, Mandatory = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "CloudDetailsName")]
+        [Parameter(Position = 3, Mandatory = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "CloudDetailsName")]
         public string CloudDetailsName { get; set; }
 
         protected override void EndProcessing()
