@@ -60,6 +60,7 @@ namespace GaltefenManager
             CeRoutes.Map(api, state);
             CloudRoutes.Map(api, state);
             MgmtRoutes.Map(api, state, app);
+            RecommendationRoutes.Map(api, state);
             return app;
         }
     }
