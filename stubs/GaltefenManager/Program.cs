@@ -58,6 +58,7 @@ namespace GaltefenManager
             TaskRoutes.Map(api, state);
             VmRoutes.Map(api, state);
             CeRoutes.Map(api, state);
+            MoveRoutes.Map(api, state);
             return app;
         }
     }
