@@ -61,6 +61,7 @@ namespace GaltefenManager
             CloudRoutes.Map(api, state);
             MgmtRoutes.Map(api, state, app);
             RecommendationRoutes.Map(api, state);
+            MoveRoutes.Map(api, state);
             return app;
         }
     }
