@@ -1,4 +1,3 @@
-using System.Resources;
 using Galtefen.PowerShell.Commands;
 using Xunit;
 
@@ -41,11 +40,6 @@ namespace Galtefen.PowerShell.Tests
             var error = Assert.Single(errors);
             Assert.StartsWith(ManagerFixture.ErrorId(errorIdKey) + ",", error.FullyQualifiedErrorId);
             Assert.Equal(message, error.Exception.Message);
-        }
-
-        private static string Text(string key)
-        {
-            return new ResourceManager("Galtefen.PowerShell.Resources.Exceptions", typeof(PSCmdletCommon).Assembly).GetString(key);
         }
 
         [Fact]
@@ -148,24 +142,24 @@ namespace Galtefen.PowerShell.Tests
         [Fact]
         public void DatacenterIdsThatAreMalformedOrWithoutCesWriteTheirErrors()
         {
-            OnlyError("Get-GallatecCe -DatacenterId dc-x", "InvalidInputFormat", Text("InvalidDatacenterId"));
-            OnlyError("New-GallatecCe -DatacenterId dc-x -Name never" + Gcp, "InvalidInputFormat", Text("InvalidDatacenterId"));
-            OnlyError("Get-GallatecCe -DatacenterId datacenter-2", "ElementNotFound", string.Format(Text("NoCloudExtensionsOnDataCenter"), "datacenter-2"));
+            OnlyError("Get-GallatecCe -DatacenterId dc-x", "InvalidInputFormat", ManagerFixture.Message("InvalidDatacenterId"));
+            OnlyError("New-GallatecCe -DatacenterId dc-x -Name never" + Gcp, "InvalidInputFormat", ManagerFixture.Message("InvalidDatacenterId"));
+            OnlyError("Get-GallatecCe -DatacenterId datacenter-2", "ElementNotFound", ManagerFixture.Message("NoCloudExtensionsOnDataCenter", "datacenter-2"));
         }
 
         [Fact]
         public void ProxyHostAndPortOnlyTogether()
         {
-            OnlyError("New-GallatecCe -Name never -ProxyHost proxy.local" + Gcp, "BadInput", Text("MissingProxyParameters"));
-            OnlyError("New-GallatecCe -Name never -ProxyPort 3128" + Gcp, "BadInput", Text("MissingProxyParameters"));
+            OnlyError("New-GallatecCe -Name never -ProxyHost proxy.local" + Gcp, "BadInput", ManagerFixture.Message("MissingProxyParameters"));
+            OnlyError("New-GallatecCe -Name never -ProxyPort 3128" + Gcp, "BadInput", ManagerFixture.Message("MissingProxyParameters"));
             Assert.Empty(Lines("Get-GallatecCe | Where-Object Name -eq never"));
         }
 
         [Fact]
         public void CeIdNotOfTheFormCeNWritesInvalidCloudExtensionId()
         {
-            OnlyError(Wrapper + "@{ CloudExtensionId = 'gcp-ce' } | Start-GallatecCe", "InvalidInputFormat", Text("InvalidCloudExtensionId"));
-            OnlyError(Wrapper + "@{ CloudExtensionId = 'gcp-ce' } | Get-GallatecCeSubnet", "InvalidInputFormat", Text("InvalidCloudExtensionId"));
+            OnlyError(Wrapper + "@{ CloudExtensionId = 'gcp-ce' } | Start-GallatecCe", "InvalidInputFormat", ManagerFixture.Message("InvalidCloudExtensionId"));
+            OnlyError(Wrapper + "@{ CloudExtensionId = 'gcp-ce' } | Get-GallatecCeSubnet", "InvalidInputFormat", ManagerFixture.Message("InvalidCloudExtensionId"));
         }
     }
 }

@@ -68,9 +68,9 @@ namespace Galtefen.PowerShell.Tests
         public void InputErrorsAndAStepTheStateDoesNotAllow()
         {
             var error = manager.SingleError("Start-GallatecPrepareToDetach -Id vm-3 -StorageSpec SSD -DiskEncryptionKey key", "BadInput");
-            Assert.Equal(Message("EncryptionInvalidCombination"), error.Exception.Message);
+            Assert.Equal(ManagerFixture.Message("EncryptionInvalidCombination"), error.Exception.Message);
             error = manager.SingleError("Start-GallatecPrepareToDetach -Id vm-4 -StorageSpec SSD", "OperationFailed");
-            Assert.Equal(Message("VmIsNotInCloudError", "vm-4"), error.Exception.Message);
+            Assert.Equal(ManagerFixture.Message("VmIsNotInCloudError", "vm-4"), error.Exception.Message);
             error = manager.SingleError("Start-GallatecPrepareToDetach -Id vm-7 -StorageSpec SSD", "OperationFailed");
             Assert.Equal("vm-7", error.TargetObject);
             Assert.Contains("Cloud provider", error.Exception.Message);

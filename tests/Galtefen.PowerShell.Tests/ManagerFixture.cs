@@ -76,6 +76,14 @@ namespace Galtefen.PowerShell.Tests
         }
 
         /// <summary>
+        /// The text of an Exceptions resource, formatted as the module formats it.
+        /// </summary>
+        public static string Message(string key, params object[] args)
+        {
+            return string.Format(new ResourceManager("Galtefen.PowerShell.Resources.Exceptions", typeof(Galtefen.PowerShell.Commands.PSCmdletCommon).Assembly).GetString(key), args);
+        }
+
+        /// <summary>
         /// Asserts that the script writes exactly one error, with the ErrorId of that key, and returns it.
         /// </summary>
         public ErrorRecord SingleError(string script, string key)

@@ -1,5 +1,4 @@
 using System.Management.Automation;
-using System.Resources;
 using Galtefen.PowerShell.Generated.Model;
 using Galtefen.PowerShell.ModelHelper;
 using Galtefen.PowerShell.Resources;
@@ -19,11 +18,6 @@ namespace Galtefen.PowerShell.Tests
         public MoveTests(ManagerFixture manager)
         {
             this.manager = manager;
-        }
-
-        private static string Text(string key)
-        {
-            return new ResourceManager("Galtefen.PowerShell.Resources.Exceptions", typeof(AuditMessages).Assembly).GetString(key);
         }
 
         private List<T> Objects<T>(string script)
@@ -89,12 +83,14 @@ namespace Galtefen.PowerShell.Tests
         public void BadCloudInputIsRejectedBeforeAnyTask()
         {
             var tasks = manager.Run("Get-GallatecTask").Count;
-            Assert.Equal(Text("MissingEdgeNodeError"),
+            Assert.Equal(ManagerFixture.Message("MissingEdgeNodeError"),
                 manager.SingleError("Move-GallatecVm -Id vm-6 -Destination Cloud " + Gcp, "BadInput").Exception.Message);
             Assert.EndsWith("GCP disk types: Standard, SSD",
                 manager.SingleError("Invoke-GallatecMigration -Id vm-6 -StorageSpec Fast " + Gcp + " -EdgeNode NodeA", "OperationFailed").Exception.Message);
-            Assert.Equal(Text("EncryptionInvalidCombination"),
+            Assert.Equal(ManagerFixture.Message("EncryptionInvalidCombination"),
                 manager.SingleError("Invoke-GallatecOfflineMigration -Id vm-6 -StorageSpec SSD -DiskEncryptionKey k " + Gcp + " -EdgeNode NodeA", "BadInput").Exception.Message);
+            Assert.Equal(ManagerFixture.Message("InvalidVmId"),
+                manager.SingleError("New-GallatecClone -Id server-6 " + Gcp + " -EdgeNode NodeA", "InvalidInputFormat").Exception.Message);
             Assert.Equal(tasks, manager.Run("Get-GallatecTask").Count);
         }
 

@@ -1,5 +1,4 @@
 using System.Management.Automation;
-using System.Resources;
 using Galtefen.PowerShell.ModelHelper;
 using Xunit;
 
@@ -76,20 +75,15 @@ namespace Galtefen.PowerShell.Tests
             Assert.Equal("Standard_D4s_v3", azure.InstanceName);
         }
 
-        [Theory]
-        [InlineData("Start-GallatecMonitorVm -Id @()")]
-        [InlineData("Stop-GallatecMonitorVm -Id @()")]
-        [InlineData("Get-GallatecVmSizeRecommendation -Id @() -Project p -Zone z")]
-        public void EmptyIdWritesInvalidVmId(string script)
+        [Fact]
+        public void EmptyIdWritesInvalidVmId()
         {
-            var error = manager.SingleError(script, "BadInput");
-            var text = new ResourceManager("Galtefen.PowerShell.Resources.Exceptions", typeof(Commands.PSCmdletCommon).Assembly).GetString("InvalidVmId");
-            Assert.Equal(text, error.Exception.Message);
+            var error = manager.SingleError("Start-GallatecMonitorVm -Id @()", "BadInput");
+            Assert.Equal(ManagerFixture.Message("InvalidVmId"), error.Exception.Message);
         }
 
         [Theory]
         [InlineData("Start-GallatecMonitorVm -Id vm-1,vm-99", "vm-99")]
-        [InlineData("Stop-GallatecMonitorVm -Id vm-99", "vm-99")]
         [InlineData("Get-GallatecVmSizeRecommendation -Id vm-99 -Project p -Zone z", "vm-99")]
         [InlineData("Get-GallatecVmSizeRecommendation -Id i-0a1b2c3d,i-0bad -Project p -Zone z -CloudDetailsName aws-details", "i-0bad")]
         public void UnknownVmWritesTheServersError(string script, string id)

@@ -1,6 +1,5 @@
 using System.Management.Automation;
 using System.Reflection;
-using System.Resources;
 using Galtefen.PowerShell.Commands;
 using Galtefen.PowerShell.Framework;
 using Galtefen.PowerShell.Generated.Model;
@@ -20,14 +19,6 @@ namespace Galtefen.PowerShell.Tests
         public VmTests(ManagerFixture manager)
         {
             this.manager = manager;
-        }
-
-        /// <summary>
-        /// The text of an Exceptions resource, formatted as the module formats it.
-        /// </summary>
-        internal static string Message(string key, params object[] args)
-        {
-            return string.Format(new ResourceManager("Galtefen.PowerShell.Resources.Exceptions", typeof(PSCmdletCommon).Assembly).GetString(key), args);
         }
 
         internal static ManagedVmDescriptionWrapper[] Vms(IEnumerable<PSObject> output)
@@ -116,7 +107,7 @@ namespace Galtefen.PowerShell.Tests
         [Fact]
         public void EmptyOrUnmanagedVmIdsWriteErrorsAndTheOthersGoOn()
         {
-            Assert.Equal(Message("InvalidVmId"), manager.SingleError("Restart-GallatecVm -Id @()", "BadInput").Exception.Message);
+            Assert.Equal(ManagerFixture.Message("InvalidVmId"), manager.SingleError("Restart-GallatecVm -Id @()", "BadInput").Exception.Message);
 
             // Ids of another form are kept as given, so they too are VMs not in the cloud.
             var output = manager.Run("Restart-GallatecVm -Id vm-4,other,vm-1", out var errors);
@@ -125,7 +116,7 @@ namespace Galtefen.PowerShell.Tests
             Assert.All(errors, e =>
             {
                 Assert.StartsWith(ManagerFixture.ErrorId("OperationFailed") + ",", e.FullyQualifiedErrorId);
-                Assert.Equal(Message("VmIsNotInCloudError", e.TargetObject), e.Exception.Message);
+                Assert.Equal(ManagerFixture.Message("VmIsNotInCloudError", e.TargetObject), e.Exception.Message);
             });
         }
 
@@ -133,7 +124,7 @@ namespace Galtefen.PowerShell.Tests
         public void SetVmRefusesTagsWithGroupsAndAVmWithoutTarget()
         {
             var error = manager.SingleError("Set-GallatecVm -Id vm-1 -NetworkTags web -SecurityGroupIds sg-1", "BadInput");
-            Assert.Equal(Message("NetworkTagsSecurityGroupException"), error.Exception.Message);
+            Assert.Equal(ManagerFixture.Message("NetworkTagsSecurityGroupException"), error.Exception.Message);
             Assert.Equal("vm-7", manager.SingleError("Set-GallatecVm -Id vm-7 -InstanceType n1-standard-2", "OperationFailed").TargetObject);
         }
 
