@@ -29,7 +29,7 @@ namespace GaltefenManager
                 });
             }
 
-            MapVmOperation(api, state, "migrate", (vm, force) => TaskType.MigrateToCloud, (vm, force) =>
+            VmRoutes.Operation(api, state, "migrate", force => TaskType.MigrateToCloud, (vm, body, force) =>
             {
                 if (vm.StateInfo.State != ManagedVmState.InCloudExtension || vm.StateInfo.RunMode != RunMode.Normal)
                     return "VM " + vm.Origin.EntityId + " does not run in the cloud";
@@ -40,7 +40,7 @@ namespace GaltefenManager
             });
 
             // A migration in progress returns only with force; a test clone is removed, not returned.
-            MapVmOperation(api, state, "return", (vm, force) => force ? TaskType.ForceMoveToOrigin : TaskType.RunVmOnPrem, (vm, force) =>
+            VmRoutes.Operation(api, state, "return", force => force ? TaskType.ForceMoveToOrigin : TaskType.RunVmOnPrem, (vm, body, force) =>
             {
                 if (vm.StateInfo.State != ManagedVmState.InCloudExtension || vm.StateInfo.RunMode == RunMode.TestClone)
                     return "VM " + vm.Origin.EntityId + " does not run in the cloud";
@@ -50,27 +50,12 @@ namespace GaltefenManager
                 return null;
             });
 
-            MapVmOperation(api, state, "deleteclone", (vm, force) => TaskType.DeleteClone, (vm, force) =>
+            VmRoutes.Operation(api, state, "deleteclone", force => TaskType.DeleteClone, (vm, body, force) =>
             {
                 if (vm.StateInfo.RunMode != RunMode.TestClone)
                     return "VM " + vm.Origin.EntityId + " has no test clone";
                 ToOrigin(vm, MigrationState.None);
                 return null;
-            });
-        }
-
-        private static void MapVmOperation(RouteGroupBuilder api, ManagerState state, string operation,
-            Func<ManagedVmDescription, bool, TaskType> type, Func<ManagedVmDescription, bool, string> effect)
-        {
-            api.MapPost("/vms/{gid}/operations/" + operation, (HttpContext context, string gid) =>
-            {
-                var vm = state.FindVm(gid);
-                if (vm == null)
-                {
-                    return Json.Error(context, 404, "VM " + gid + " was not found");
-                }
-                var force = bool.TryParse(context.Request.Query["force"], out var flag) && flag;
-                return Json.Ok(state.RunTask(context, type(vm, force), VmIdOf(vm), () => effect(vm, force)));
             });
         }
 

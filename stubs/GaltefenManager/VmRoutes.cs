@@ -79,6 +79,15 @@ namespace GaltefenManager
         private static void Operation(RouteGroupBuilder api, ManagerState state, string name, TaskType type,
             Func<ManagedVmDescription, object, bool, string> effect)
         {
+            Operation(api, state, name, force => type, effect);
+        }
+
+        /// <summary>
+        /// The same, with a task type that may depend on the force flag.
+        /// </summary>
+        internal static void Operation(RouteGroupBuilder api, ManagerState state, string name, Func<bool, TaskType> type,
+            Func<ManagedVmDescription, object, bool, string> effect)
+        {
             api.MapPost("/vms/{gid}/operations/" + name, async (HttpContext context, string gid) =>
             {
                 var vm = state.FindVm(gid);
@@ -88,7 +97,7 @@ namespace GaltefenManager
                 }
                 var body = await Json.ReadBody<object>(context.Request);
                 var force = bool.TryParse(context.Request.Query["force"], out var flag) && flag;
-                return Json.Ok(state.RunTask(context, type, new VmId { Value = vm.Origin.EntityId }, () => effect(vm, body, force)));
+                return Json.Ok(state.RunTask(context, type(force), new VmId { Value = vm.Origin.EntityId }, () => effect(vm, body, force)));
             });
         }
 
