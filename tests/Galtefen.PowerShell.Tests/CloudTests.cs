@@ -104,8 +104,9 @@ namespace Galtefen.PowerShell.Tests
         public void GetGallatecSuggestedNameFollowsEachCloudsRule()
         {
             var names = manager.Run("Get-GallatecSuggestedName -Type Gcp -OriginalName 'My_Web Server'; " +
-                                    "Get-GallatecSuggestedName -Type Azure -OriginalName 'My_Web Server'; Get-GallatecSuggestedName Gcp '9 Lives'");
-            Assert.Equal(new[] { "my-web-server", "My-Web-Server", "lives" }, names.Select(n => n.ToString()));
+                                    "Get-GallatecSuggestedName -Type Azure -OriginalName 'My_Web Server'; Get-GallatecSuggestedName Gcp '9 Lives'; " +
+                                    "Get-GallatecSuggestedName Azure 'R&D #2 100%'");
+            Assert.Equal(new[] { "my-web-server", "My-Web-Server", "lives", "R-D-2-100" }, names.Select(n => n.ToString()));
         }
 
         [Fact]

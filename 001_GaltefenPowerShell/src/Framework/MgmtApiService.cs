@@ -609,7 +609,7 @@ namespace Galtefen.PowerShell.Framework
                 MgmtApiUrlPrefix.PublicApi, 
                 cloudSuggestedname, 
                 null,
-                new KeyValuePair<string, string>("originalName", originalName));
+                new KeyValuePair<string, string>("originalName", System.Uri.EscapeDataString(originalName)));
         }
 
         public string GetGcpSuggestedName(string originalName)
