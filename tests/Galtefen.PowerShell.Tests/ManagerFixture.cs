@@ -27,6 +27,8 @@ namespace Galtefen.PowerShell.Tests
 
         public string Url { get; }
 
+        public WebApplication Server => server;
+
         public ManagerFixture()
         {
             server = ManagerServer.Create(new[] { "--urls", "http://127.0.0.1:0" });

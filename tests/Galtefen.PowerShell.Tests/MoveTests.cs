@@ -110,6 +110,9 @@ namespace Galtefen.PowerShell.Tests
                 Assert.Equal(expected, output.Select(o => ((VerboseRecord)o.BaseObject).Message).Where(m => m.StartsWith(zoneLine)));
                 Assert.EndsWith("Unknown cloud provider: Aws", Assert.Single(errors).Exception.Message);
             }
+            // A CE removed since it was fetched fails the subnet lookup with the server's error.
+            Assert.Equal("Cloud extension ce-99 was not found",
+                manager.SingleError("$aws = Get-GallatecCe -Name aws-ce; $aws.CloudExtensionId = 'ce-99'; " + move, "HttpBadResponse").TargetObject);
         }
     }
 }

@@ -42,6 +42,17 @@ namespace Galtefen.PowerShell.Tests
             var vm = Assert.Single(manager.Run("Get-GallatecMonitoredVm | Where-Object Id -eq VirtualMachine-vm-5"));
             Assert.Equal("mv-5", vm.Properties["GallatecId"].Value.ToString());
             Assert.Equal("Unmanaged", vm.Properties["State"].Value.ToString());
+
+            // A failed listing is reported as the server's error.
+            manager.Server.Configuration["Manager:Password"] = "changed";
+            try
+            {
+                manager.SingleError("Get-GallatecMonitoredVm", "BadUsernameOrPassword");
+            }
+            finally
+            {
+                manager.Server.Configuration["Manager:Password"] = ManagerFixture.Password;
+            }
         }
 
         [Fact]

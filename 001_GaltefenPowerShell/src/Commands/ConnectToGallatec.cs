@@ -94,8 +94,10 @@ namespace Galtefen.PowerShell.Commands
                 WriteError(new ErrorRecord(ex, ErrorId.HttpBadResponse, ErrorCategory.InvalidResult, null));
                 return;
             }
-            catch (FullHttpRequestException)
+            catch (FullHttpRequestException ex)
             {
+                WriteError(new ErrorRecord(ex, ErrorId.HttpBadResponse, ErrorCategory.InvalidResult, ex.ErrorInfo.message));
+                return;
             }
 
             SessionState.PSVariable.Set(new PSVariable("Galtefen_API_HOST", Server,

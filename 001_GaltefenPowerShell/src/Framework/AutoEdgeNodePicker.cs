@@ -57,7 +57,12 @@ namespace Galtefen.PowerShell.Framework
                 return userEdgeNode;
             }
             // An explicit user edge node skips the subnet lookup entirely.
-            var subnetList = mgmtApi.DescribeCeSubnets(ceId).Response;
+            var subnetResult = mgmtApi.DescribeCeSubnets(ceId);
+            if (Status.Failure.Equals(subnetResult.ResultStatus))
+            {
+                parentCmdlet.ThrowTerminatingError(subnetResult.ErrorInfo);
+            }
+            var subnetList = subnetResult.Response;
             // With no subnets to match, the default is NodeA.
             if (!subnetList.Any())
             {

@@ -81,7 +81,7 @@ namespace Galtefen.PowerShell.Framework
             try
             {
                 var ipv4Properties = nic.GetIPProperties().GetIPv4Properties();
-                return ipv4Properties.IsAutomaticPrivateAddressingActive;
+                return ipv4Properties != null && ipv4Properties.IsAutomaticPrivateAddressingActive;
             }
             catch (Exception e) when (e is NetworkInformationException || e is PlatformNotSupportedException)
             {

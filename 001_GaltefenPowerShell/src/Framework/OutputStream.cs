@@ -17,8 +17,7 @@ namespace Galtefen.PowerShell.Framework
 
         public void WriteError(ErrorRecord errorRecord, object targetObject)
         {
-            // The error is rebuilt before writing; the targetObject argument does not reach the
-            // new record.
+            // The error is rebuilt before writing, with the targetObject argument as its target.
             cmdlet.WriteError(RebuildErrorRecord(errorRecord, targetObject));
         }
 
@@ -44,10 +43,10 @@ namespace Galtefen.PowerShell.Framework
 
         private static ErrorRecord RebuildErrorRecord(ErrorRecord errorRecord, object targetObject)
         {
-            // The copy keeps the exception, error id, category and the original target object, but
-            // not other details of the source record.
+            // The copy keeps the exception, error id and category, takes the given target object,
+            // and drops other details of the source record.
             var newRecord = new ErrorRecord(errorRecord.Exception, errorRecord.FullyQualifiedErrorId,
-                errorRecord.CategoryInfo.Category, errorRecord.TargetObject);
+                errorRecord.CategoryInfo.Category, targetObject);
             return newRecord;
         }
     }

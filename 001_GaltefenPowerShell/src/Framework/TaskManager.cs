@@ -63,6 +63,7 @@ namespace Galtefen.PowerShell.Framework
             }
 
             tasksBlockStartTime = DateTime.Now;
+            TotalProgress = 0;
             // Slots line up with the enumeration order of the tasks, which is assumed to be the
             // same on every pass.
             var tasksProgress = new int[tasks.Count]; // Zero initialized

@@ -108,7 +108,8 @@ namespace Galtefen.PowerShell.Generated.Model {
                 // a string hashing to h, the result is 41 * 59 + h = 2419 + h, wrapping on
                 // overflow.
                 if (this.InstanceIds != null)
-                    hash = hash * 59 + this.InstanceIds.GetHashCode();
+                    foreach (var item in this.InstanceIds)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.CloudDetailsName != null)
                     hash = hash * 59 + this.CloudDetailsName.GetHashCode();
                 return hash;

@@ -125,6 +125,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.SecurityGroupIds == other.SecurityGroupIds ||
                     this.SecurityGroupIds != null &&
+                    other.SecurityGroupIds != null &&
                     this.SecurityGroupIds.SequenceEqual(other.SecurityGroupIds)
                 );
         }
@@ -145,7 +146,8 @@ namespace Galtefen.PowerShell.Generated.Model
                 if (this.AvailabilityZoneToSubnet != null)
                     hash = hash * 59 + this.AvailabilityZoneToSubnet.GetHashCode();
                 if (this.SecurityGroupIds != null)
-                    hash = hash * 59 + this.SecurityGroupIds.GetHashCode();
+                    foreach (var item in this.SecurityGroupIds)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 return hash;
             }
         }

@@ -146,6 +146,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.InfraSecurityGroupIds == other.InfraSecurityGroupIds ||
                     this.InfraSecurityGroupIds != null &&
+                    other.InfraSecurityGroupIds != null &&
                     this.InfraSecurityGroupIds.SequenceEqual(other.InfraSecurityGroupIds)
                 );
         }
@@ -171,7 +172,8 @@ namespace Galtefen.PowerShell.Generated.Model
                 if (this.TenancyType != null)
                     hash = hash * 59 + this.TenancyType.GetHashCode();
                 if (this.InfraSecurityGroupIds != null)
-                    hash = hash * 59 + this.InfraSecurityGroupIds.GetHashCode();
+                    foreach (var item in this.InfraSecurityGroupIds)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 return hash;
             }
         }

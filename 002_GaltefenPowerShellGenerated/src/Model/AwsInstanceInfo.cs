@@ -199,6 +199,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.SecurityGroups == other.SecurityGroups ||
                     this.SecurityGroups != null &&
+                    other.SecurityGroups != null &&
                     this.SecurityGroups.SequenceEqual(other.SecurityGroups)
                 ) && 
                 (
@@ -214,11 +215,13 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.NetworkInterfaces == other.NetworkInterfaces ||
                     this.NetworkInterfaces != null &&
+                    other.NetworkInterfaces != null &&
                     this.NetworkInterfaces.SequenceEqual(other.NetworkInterfaces)
                 ) && 
                 (
                     this.Volumes == other.Volumes ||
                     this.Volumes != null &&
+                    other.Volumes != null &&
                     this.Volumes.SequenceEqual(other.Volumes)
                 ) && 
                 (
@@ -257,15 +260,18 @@ namespace Galtefen.PowerShell.Generated.Model
                 if (this.TenancyType != null)
                     hash = hash * 59 + this.TenancyType.GetHashCode();
                 if (this.SecurityGroups != null)
-                    hash = hash * 59 + this.SecurityGroups.GetHashCode();
+                    foreach (var item in this.SecurityGroups)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.PrivateDnsName != null)
                     hash = hash * 59 + this.PrivateDnsName.GetHashCode();
                 if (this.State != null)
                     hash = hash * 59 + this.State.GetHashCode();
                 if (this.NetworkInterfaces != null)
-                    hash = hash * 59 + this.NetworkInterfaces.GetHashCode();
+                    foreach (var item in this.NetworkInterfaces)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.Volumes != null)
-                    hash = hash * 59 + this.Volumes.GetHashCode();
+                    foreach (var item in this.Volumes)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.Status != null)
                     hash = hash * 59 + this.Status.GetHashCode();
                 if (this.AvailabilityZone != null)

@@ -103,6 +103,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.InfraSecurityGroupIds == other.InfraSecurityGroupIds ||
                     this.InfraSecurityGroupIds != null &&
+                    other.InfraSecurityGroupIds != null &&
                     this.InfraSecurityGroupIds.SequenceEqual(other.InfraSecurityGroupIds)
                 ) && 
                 (
@@ -127,7 +128,8 @@ namespace Galtefen.PowerShell.Generated.Model
                 // zero.
                 int hash = 41;
                 if (this.InfraSecurityGroupIds != null)
-                    hash = hash * 59 + this.InfraSecurityGroupIds.GetHashCode();
+                    foreach (var item in this.InfraSecurityGroupIds)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.WorkloadDefaultSecurityGroupId != null)
                     hash = hash * 59 + this.WorkloadDefaultSecurityGroupId.GetHashCode();
                 return hash;

@@ -92,6 +92,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.SecurityGroupIds == other.SecurityGroupIds ||
                     this.SecurityGroupIds != null &&
+                    other.SecurityGroupIds != null &&
                     this.SecurityGroupIds.SequenceEqual(other.SecurityGroupIds)
                 );
         }
@@ -107,7 +108,8 @@ namespace Galtefen.PowerShell.Generated.Model
                 // With SecurityGroupIds null the hash is 41.
                 int hash = 41;
                 if (this.SecurityGroupIds != null)
-                    hash = hash * 59 + this.SecurityGroupIds.GetHashCode();
+                    foreach (var item in this.SecurityGroupIds)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 return hash;
             }
         }

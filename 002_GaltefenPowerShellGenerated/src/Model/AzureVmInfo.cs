@@ -245,7 +245,8 @@ namespace Galtefen.PowerShell.Generated.Model
                 int hash = 41;
                 // Suitable nullity checks etc, of course :)
                 if (this.SecurityGroups != null)
-                    hash = hash * 59 + this.SecurityGroups.GetHashCode();
+                    foreach (var item in this.SecurityGroups)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.PublicIpAddressId != null)
                     hash = hash * 59 + this.PublicIpAddressId.GetHashCode();
                 if (this.FaultDomain != null)
@@ -256,17 +257,18 @@ namespace Galtefen.PowerShell.Generated.Model
                     hash = hash * 59 + this.AvailabilitySetId.GetHashCode();
                 if (this.OsDisk != null)
                     hash = hash * 59 + this.OsDisk.GetHashCode();
-                // List hashes come from the list object itself, not its items, so two lists that
-                // Equals treats as equal can still hash differently.
+                // Lists are hashed item by item, so two lists that Equals treats as equal hash
+                // alike.
                 if (this.DataDisks != null)
-                    hash = hash * 59 + this.DataDisks.GetHashCode();
+                    foreach (var item in this.DataDisks)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.OsType != null)
                     hash = hash * 59 + this.OsType.GetHashCode();
                 if (this.AzureHubLicense != null)
                     hash = hash * 59 + this.AzureHubLicense.GetHashCode();
                 if (this.ResourceGroupId != null)
                     hash = hash * 59 + this.ResourceGroupId.GetHashCode();
-                // Lists other than DataDisks are hashed the same way, by list instance.
+                // Lists other than DataDisks are hashed the same way, item by item.
                 return hash;
             }
         }

@@ -136,9 +136,10 @@ namespace Galtefen.PowerShell.Generated.Model
                     hash = hash * 59 + this.Connected.GetHashCode();
                 if (this.LaskKnownIpAddress != null)
                     hash = hash * 59 + this.LaskKnownIpAddress.GetHashCode();
-                // Nics contributes its list instance hash, not an item-by-item hash.
+                // Nics contributes an item-by-item hash, not its list instance hash.
                 if (this.Nics != null)
-                    hash = hash * 59 + this.Nics.GetHashCode();
+                    foreach (var item in this.Nics)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 return hash;
             }
         }

@@ -126,6 +126,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.OperationLinks == other.OperationLinks ||
                     this.OperationLinks != null &&
+                    other.OperationLinks != null &&
                     this.OperationLinks.SequenceEqual(other.OperationLinks)
                 );
         }
@@ -148,7 +149,8 @@ namespace Galtefen.PowerShell.Generated.Model
                 if (this.OnPremInfo != null)
                     hash = hash * 59 + this.OnPremInfo.GetHashCode();
                 if (this.OperationLinks != null)
-                    hash = hash * 59 + this.OperationLinks.GetHashCode();
+                    foreach (var item in this.OperationLinks)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 return hash;
             }
         }

@@ -192,6 +192,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.HealthChecks == other.HealthChecks ||
                     this.HealthChecks != null &&
+                    other.HealthChecks != null &&
                     this.HealthChecks.SequenceEqual(other.HealthChecks)
                 ) && 
                 (
@@ -221,7 +222,8 @@ namespace Galtefen.PowerShell.Generated.Model
                 if (this.CurrentTask != null)
                     hash = hash * 59 + this.CurrentTask.GetHashCode();
                 if (this.HealthChecks != null)
-                    hash = hash * 59 + this.HealthChecks.GetHashCode();
+                    foreach (var item in this.HealthChecks)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.State != null)
                     hash = hash * 59 + this.State.GetHashCode();
                 return hash;

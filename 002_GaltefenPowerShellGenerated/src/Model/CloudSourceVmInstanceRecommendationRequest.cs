@@ -99,6 +99,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.InstanceIds == other.InstanceIds ||
                     this.InstanceIds != null &&
+                    other.InstanceIds != null &&
                     this.InstanceIds.SequenceEqual(other.InstanceIds)
                 ) && 
                 (
@@ -120,7 +121,8 @@ namespace Galtefen.PowerShell.Generated.Model
                 // collide here; that stays consistent with Equals.
                 int hash = 41;
                 if (this.InstanceIds != null)
-                    hash = hash * 59 + this.InstanceIds.GetHashCode();
+                    foreach (var item in this.InstanceIds)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.CloudDetailsName != null)
                     hash = hash * 59 + this.CloudDetailsName.GetHashCode();
                 return hash;

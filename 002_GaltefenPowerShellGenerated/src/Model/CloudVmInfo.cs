@@ -165,6 +165,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.Tags == other.Tags ||
                     this.Tags != null &&
+                    other.Tags != null &&
                     this.Tags.SequenceEqual(other.Tags)
                 ) && 
                 (
@@ -197,10 +198,11 @@ namespace Galtefen.PowerShell.Generated.Model
                     hash = hash * 59 + this.PublicIpAddress.GetHashCode();
                 if (this.SubnetId != null)
                     hash = hash * 59 + this.SubnetId.GetHashCode();
-                // The Tags list adds its reference hash, so equal but separate lists usually give
-                // different hashes even though Equals treats them as equal.
+                // The Tags list adds the hashes of its items, so equal but separate lists give the
+                // same hash, as Equals treats them as equal.
                 if (this.Tags != null)
-                    hash = hash * 59 + this.Tags.GetHashCode();
+                    foreach (var item in this.Tags)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.InstanceType != null)
                     hash = hash * 59 + this.InstanceType.GetHashCode();
                 return hash;

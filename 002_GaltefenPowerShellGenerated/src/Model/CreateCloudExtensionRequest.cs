@@ -149,6 +149,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.CustomTags == other.CustomTags ||
                     this.CustomTags != null &&
+                    other.CustomTags != null &&
                     this.CustomTags.SequenceEqual(other.CustomTags)
                 );
         }
@@ -183,7 +184,8 @@ namespace Galtefen.PowerShell.Generated.Model
                     hash = hash * 59 + this.Proxy.GetHashCode();
                 
                 if (this.CustomTags != null)
-                    hash = hash * 59 + this.CustomTags.GetHashCode();
+                    foreach (var item in this.CustomTags)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 
                 return hash;
             }
@@ -198,7 +200,7 @@ namespace Galtefen.PowerShell.Generated.Model
         {
             // Name (string) pattern
             Regex regexName = new Regex(@".{1,255}", RegexOptions.CultureInvariant);
-            if (!regexName.Match(this.Name).Success)
+            if (this.Name == null || !regexName.Match(this.Name).Success)
             {
                 yield return new ValidationResult("Invalid value for Name, must match a pattern of /.{1,255}/.", new [] { "Name" });
             }

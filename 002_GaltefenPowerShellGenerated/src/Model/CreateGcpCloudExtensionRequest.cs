@@ -177,11 +177,13 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.InfraNetworkTags == other.InfraNetworkTags ||
                     this.InfraNetworkTags != null &&
+                    other.InfraNetworkTags != null &&
                     this.InfraNetworkTags.SequenceEqual(other.InfraNetworkTags)
                 ) && 
                 (
                     this.WorkloadDefaultNetworkTags == other.WorkloadDefaultNetworkTags ||
                     this.WorkloadDefaultNetworkTags != null &&
+                    other.WorkloadDefaultNetworkTags != null &&
                     this.WorkloadDefaultNetworkTags.SequenceEqual(other.WorkloadDefaultNetworkTags)
                 ) && 
                 (
@@ -224,10 +226,12 @@ namespace Galtefen.PowerShell.Generated.Model
                     hash = hash * 59 + this.DefaultInstanceServiceAccountId.GetHashCode();
                 
                 if (this.InfraNetworkTags != null)
-                    hash = hash * 59 + this.InfraNetworkTags.GetHashCode();
+                    foreach (var item in this.InfraNetworkTags)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 
                 if (this.WorkloadDefaultNetworkTags != null)
-                    hash = hash * 59 + this.WorkloadDefaultNetworkTags.GetHashCode();
+                    foreach (var item in this.WorkloadDefaultNetworkTags)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 
                 if (this.CloudEdgeServiceAccountId != null)
                     hash = hash * 59 + this.CloudEdgeServiceAccountId.GetHashCode();
@@ -243,7 +247,7 @@ namespace Galtefen.PowerShell.Generated.Model
         /// <returns>Validation Result</returns>
         public IEnumerable<ValidationResult> Validate(ValidationContext validationContext)
         {
-            yield break;
+            return base.Validate(validationContext);
         }
     }
 

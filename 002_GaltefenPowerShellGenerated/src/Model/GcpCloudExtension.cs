@@ -200,11 +200,13 @@ namespace Galtefen.PowerShell.Generated.Model {
                 (
                     this.InfraNetworkTags == other.InfraNetworkTags ||
                     this.InfraNetworkTags != null &&
+                    other.InfraNetworkTags != null &&
                     this.InfraNetworkTags.SequenceEqual(other.InfraNetworkTags)
                 ) && 
                 (
                     this.WorkloadDefaultNetworkTags == other.WorkloadDefaultNetworkTags ||
                     this.WorkloadDefaultNetworkTags != null &&
+                    other.WorkloadDefaultNetworkTags != null &&
                     this.WorkloadDefaultNetworkTags.SequenceEqual(other.WorkloadDefaultNetworkTags)
                 ) && 
                 (
@@ -248,12 +250,14 @@ namespace Galtefen.PowerShell.Generated.Model {
                     hash = hash * 59 + this.Network.GetHashCode();
                     if (this.BucketName != null)
                     hash = hash * 59 + this.BucketName.GetHashCode();
-                    // For these lists the hash comes from List.GetHashCode, which depends on the
-                    // list object rather than its contents.
+                    // For these lists the hash comes from their items, not from the list
+                    // object.
                     if (this.InfraNetworkTags != null)
-                    hash = hash * 59 + this.InfraNetworkTags.GetHashCode();
+                    foreach (var item in this.InfraNetworkTags)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                     if (this.WorkloadDefaultNetworkTags != null)
-                    hash = hash * 59 + this.WorkloadDefaultNetworkTags.GetHashCode();
+                    foreach (var item in this.WorkloadDefaultNetworkTags)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                     if (this.CloudEdgeServiceAccountId != null)
                     hash = hash * 59 + this.CloudEdgeServiceAccountId.GetHashCode();
                     if (this.InfraProjectId != null)

@@ -106,11 +106,13 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     this.InfraNetworkTags == other.InfraNetworkTags ||
                     this.InfraNetworkTags != null &&
+                    other.InfraNetworkTags != null &&
                     this.InfraNetworkTags.SequenceEqual(other.InfraNetworkTags)
                 ) && 
                 (
                     this.WorkloadDefaultNetworkTags == other.WorkloadDefaultNetworkTags ||
                     this.WorkloadDefaultNetworkTags != null &&
+                    other.WorkloadDefaultNetworkTags != null &&
                     this.WorkloadDefaultNetworkTags.SequenceEqual(other.WorkloadDefaultNetworkTags)
                 );
         }
@@ -125,13 +127,15 @@ namespace Galtefen.PowerShell.Generated.Model
             // matters.
             unchecked // Overflow is fine, just wrap
             {
-                // Starts at 41, and each non-null list does hash * 59 + listHash. A null list is
-                // skipped rather than mixed in as zero.
+                // Starts at 41, and each item of a non-null list does hash * 59 + itemHash. A null
+                // list is skipped rather than mixed in as zero.
                 int hash = 41;
                 if (this.InfraNetworkTags != null)
-                    hash = hash * 59 + this.InfraNetworkTags.GetHashCode();
+                    foreach (var item in this.InfraNetworkTags)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.WorkloadDefaultNetworkTags != null)
-                    hash = hash * 59 + this.WorkloadDefaultNetworkTags.GetHashCode();
+                    foreach (var item in this.WorkloadDefaultNetworkTags)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 return hash;
             }
         }

@@ -94,6 +94,7 @@ namespace Galtefen.PowerShell.Generated.Model {
                 (
                     this.NetworkTags == other.NetworkTags ||
                     this.NetworkTags != null &&
+                    other.NetworkTags != null &&
                     this.NetworkTags.SequenceEqual(other.NetworkTags)
                 );
         }
@@ -105,12 +106,13 @@ namespace Galtefen.PowerShell.Generated.Model {
         public override int GetHashCode() {
             unchecked // Overflow is fine, just wrap
             {
-                // Only NetworkTags feeds the hash, and only by list identity. A null list leaves
+                // Only NetworkTags feeds the hash, item by item. A null list leaves
                 // the hash at 41, and base-class fields are not included.
                 int hash = 41;
                 // Suitable nullity checks etc, of course :)
                     if (this.NetworkTags != null)
-                    hash = hash * 59 + this.NetworkTags.GetHashCode();
+                    foreach (var item in this.NetworkTags)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 return hash;
             }
         }

@@ -95,6 +95,7 @@ namespace Galtefen.PowerShell.Generated.Model {
                 (
                     this.SeriesList == other.SeriesList ||
                     this.SeriesList != null &&
+                    other.SeriesList != null &&
                     this.SeriesList.SequenceEqual(other.SeriesList)
                 ) && 
                 (
@@ -112,11 +113,12 @@ namespace Galtefen.PowerShell.Generated.Model {
             unchecked // Overflow is fine, just wrap
             {
                 // The hash is 41 with nothing set. A Title whose hash is 9 alone gives 41*59+9 =
-                // 2428. SeriesList contributes its List.GetHashCode, not a hash of its elements.
+                // 2428. SeriesList contributes a hash of its elements, not its List.GetHashCode.
                 int hash = 41;
                 // Suitable nullity checks etc, of course :)
                     if (this.SeriesList != null)
-                    hash = hash * 59 + this.SeriesList.GetHashCode();
+                    foreach (var item in this.SeriesList)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                     if (this.Title != null)
                     hash = hash * 59 + this.Title.GetHashCode();
                 return hash;

@@ -147,7 +147,8 @@ namespace Galtefen.PowerShell.Generated.Model {
             int hash = 41;
             unchecked {
                 if (this.SecurityGroupIds != null)
-                    hash = hash * 59 + this.SecurityGroupIds.GetHashCode();
+                    foreach (var item in this.SecurityGroupIds)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.ResourceGroupId != null)
                     hash = hash * 59 + this.ResourceGroupId.GetHashCode();
                 if (this.AvailabilitySetId != null)

@@ -230,6 +230,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     CustomTags == other.CustomTags ||
                     CustomTags != null &&
+                    other.CustomTags != null &&
                     CustomTags.SequenceEqual(other.CustomTags)
                 ) && 
                 (
@@ -270,7 +271,8 @@ namespace Galtefen.PowerShell.Generated.Model
                 if (TargetStorageSpec != null)
                     hashCode = hashCode * 59 + TargetStorageSpec.GetHashCode();
                 if (CustomTags != null)
-                    hashCode = hashCode * 59 + CustomTags.GetHashCode();
+                    foreach (var item in CustomTags)
+                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
                 if (TargetInstanceName != null)
                     hashCode = hashCode * 59 + TargetInstanceName.GetHashCode();
                 return hashCode;

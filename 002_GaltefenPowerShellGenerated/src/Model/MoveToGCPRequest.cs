@@ -214,6 +214,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     NetworkTags == other.NetworkTags ||
                     NetworkTags != null &&
+                    other.NetworkTags != null &&
                     NetworkTags.SequenceEqual(other.NetworkTags)
                 ) && 
                 (
@@ -249,11 +250,13 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     AdditionalLicenses == other.AdditionalLicenses ||
                     AdditionalLicenses != null &&
+                    other.AdditionalLicenses != null &&
                     AdditionalLicenses.SequenceEqual(other.AdditionalLicenses)
                 ) && 
                 (
                     FeatureFlags == other.FeatureFlags ||
                     FeatureFlags != null &&
+                    other.FeatureFlags != null &&
                     FeatureFlags.SequenceEqual(other.FeatureFlags)
                 );
         }
@@ -273,7 +276,8 @@ namespace Galtefen.PowerShell.Generated.Model
                 if (UseEphemeralExternalIp != null)
                     hashCode = hashCode * 59 + UseEphemeralExternalIp.GetHashCode();
                 if (NetworkTags != null)
-                    hashCode = hashCode * 59 + NetworkTags.GetHashCode();
+                    foreach (var item in NetworkTags)
+                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
                 if (PublicIp != null)
                     hashCode = hashCode * 59 + PublicIp.GetHashCode();
                 if (OsLicenseType != null)
@@ -287,9 +291,11 @@ namespace Galtefen.PowerShell.Generated.Model
                 if (EnableSecureBoot != null)
                     hashCode = hashCode * 59 + EnableSecureBoot.GetHashCode();
                 if (AdditionalLicenses != null)
-                    hashCode = hashCode * 59 + AdditionalLicenses.GetHashCode();
+                    foreach (var item in AdditionalLicenses)
+                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
                 if (FeatureFlags != null)
-                    hashCode = hashCode * 59 + FeatureFlags.GetHashCode();
+                    foreach (var item in FeatureFlags)
+                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
                 return hashCode;
             }
         }

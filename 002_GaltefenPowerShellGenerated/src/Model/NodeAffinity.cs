@@ -116,6 +116,7 @@ namespace Galtefen.PowerShell.Generated.Model
                 (
                     Values == other.Values ||
                     Values != null &&
+                    other.Values != null &&
                     Values.SequenceEqual(other.Values)
                 );
         }
@@ -136,7 +137,8 @@ namespace Galtefen.PowerShell.Generated.Model
                 // _Operator is always folded in, even when Key is null.
                 hashCode = hashCode * 59 + _Operator.GetHashCode();
                 if (Values != null)
-                    hashCode = hashCode * 59 + Values.GetHashCode();
+                    foreach (var item in Values)
+                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
                 return hashCode;
             }
         }

@@ -109,15 +109,17 @@ namespace Galtefen.PowerShell.Generated.Model {
         /// </summary>
         /// <returns>Hash code</returns>
         public override int GetHashCode() {
-            // This hashes the list references, not their contents.
+            // This hashes the lists' contents, not their references.
             unchecked { // Overflow is fine, just wrap
                 int hash = 41;
-                // Two equal instances holding distinct List objects with the same tags can
-                // therefore hash differently, and hashed collections may not find them.
+                // Two equal instances holding distinct List objects with the same tags
+                // therefore hash alike.
                 if (InfraNetworkTags != null)
-                    hash = hash * 59 + this.InfraNetworkTags.GetHashCode();
+                    foreach (var item in this.InfraNetworkTags)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 if (WorkloadDefaultNetworkTags != null)
-                    hash = hash * 59 + this.WorkloadDefaultNetworkTags.GetHashCode();
+                    foreach (var item in this.WorkloadDefaultNetworkTags)
+                        hash = hash * 59 + (item == null ? 0 : item.GetHashCode());
                 return hash;
             }
         }

@@ -130,11 +130,10 @@ namespace Galtefen.PowerShell.Generated.Model
             if (other == null)
                 return false;
 
-            // Only the base comparison is used, so UncommittedWritesLastSync does not affect
-            // equality.
+            // The base fields are compared first, then UncommittedWritesLastSync.
             return 
                 base.Equals(other) && 
-                base.Equals(other);
+                this.UncommittedWritesLastSync == other.UncommittedWritesLastSync;
         }
 
         /// <summary>

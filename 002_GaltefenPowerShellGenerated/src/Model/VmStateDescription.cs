@@ -279,6 +279,7 @@ namespace Galtefen.PowerShell.Generated.Model {
                 (
                     this.ActiveTasks == other.ActiveTasks ||
                     this.ActiveTasks != null &&
+                    other.ActiveTasks != null &&
                     this.ActiveTasks.SequenceEqual(other.ActiveTasks)
                 ) && 
                 (
@@ -337,7 +338,8 @@ namespace Galtefen.PowerShell.Generated.Model {
                 if (this.State != null)
                     hashCode = hashCode * 59 + this.State.GetHashCode();
                 if (this.ActiveTasks != null)
-                    hashCode = hashCode * 59 + this.ActiveTasks.GetHashCode();
+                    foreach (var item in this.ActiveTasks)
+                        hashCode = hashCode * 59 + (item == null ? 0 : item.GetHashCode());
                 if (this.UncommittedWrites != null)
                     hashCode = hashCode * 59 + this.UncommittedWrites.GetHashCode();
                 if (this.StoragePolicy != null)

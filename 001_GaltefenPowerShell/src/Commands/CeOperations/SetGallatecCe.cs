@@ -33,13 +33,16 @@ namespace Galtefen.PowerShell.Commands.CeOperations
         }
 
         /// <summary>
-        /// The extension is described first, before the request is built; its result is read
-        /// without checking its status, so a failed describe fails here before any reconfigure
-        /// request is sent.
+        /// The extension is described first, before the request is built; a failed describe is
+        /// returned as the result before any reconfigure request is sent.
         /// </summary>
         protected override MgmtResult<TaskId> StartTask()
         {
             var ceDescription = this.MgmtApi.DescribeCe(CloudExtensionDescription.CloudExtensionId);
+            if (Status.Failure.Equals(ceDescription.ResultStatus))
+            {
+                return new MgmtResult<TaskId> { ResultStatus = Status.Failure, ErrorInfo = ceDescription.ErrorInfo };
+            }
             var cloudProvider = ceDescription.Response.StateInfo.CloudProvider;
 
             var request = new ReconfigureCloudExtensionRequest

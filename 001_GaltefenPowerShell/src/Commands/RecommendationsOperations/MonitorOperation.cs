@@ -202,6 +202,11 @@ namespace Galtefen.PowerShell.Commands.RecommendationsOperations
         protected override void ProcessRecord()
         {
             var response = MgmtApi.GetUsageMonitoredVms();
+            if (Status.Failure.Equals(response.ResultStatus))
+            {
+                WriteError(RebuildErrorRecord(response.ErrorInfo));
+                return;
+            }
             response.Response.ToList().ForEach(monitoredVm =>
             {
                 // Sets EntityId to the monitored id, so the output shows the id the monitoring

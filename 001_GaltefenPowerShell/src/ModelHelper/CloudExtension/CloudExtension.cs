@@ -112,11 +112,10 @@ namespace Galtefen.PowerShell.ModelHelper.CloudExtension
             {
                 var hashCode = (CloudExtensionId != null ? CloudExtensionId.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (DatacenterId != null ? DatacenterId.GetHashCode() : 0);
-                // Throws if CloudProvider or State is null, unlike the other fields, which hash to
-                // 0 when null.
-                hashCode = (hashCode * 397) ^ CloudProvider.Value.GetHashCode();
+                // A null CloudProvider or State hashes to 0, like the other fields.
+                hashCode = (hashCode * 397) ^ CloudProvider.GetHashCode();
                 hashCode = (hashCode * 397) ^ (Name != null ? Name.GetHashCode() : 0);
-                hashCode = (hashCode * 397) ^ State.Value.GetHashCode();
+                hashCode = (hashCode * 397) ^ State.GetHashCode();
                 hashCode = (hashCode * 397) ^ (CurrentTaskId != null ? CurrentTaskId.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (CloudInfo != null ? CloudInfo.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (HealthCheckResults != null ? HealthCheckResults.GetHashCode() : 0);
