@@ -44,9 +44,9 @@ namespace Galtefen.PowerShell.Commands
         {
             // Drops any previous connector first, so a failed connect leaves no stale session
             // behind.
-            if (SessionState != null && SessionState.PSVariable.GetValue("global:GaltefenServerConnector") != null)
+            if (SessionState != null && SessionState.PSVariable.GetValue(PublicConst.GaltefenConnectorVariable) != null)
             {
-                SessionState.PSVariable.Remove("global:GaltefenServerConnector");
+                SessionState.PSVariable.Remove(PublicConst.GaltefenConnectorVariable);
             }
         }
 
@@ -54,7 +54,7 @@ namespace Galtefen.PowerShell.Commands
         {
             // A session variable UseHttp switches to plain http; anything Convert.ToBoolean can't
             // read throws.
-            var useHttpVariable = SessionState.PSVariable.Get("UseHttp");
+            var useHttpVariable = SessionState.PSVariable.Get(PublicConst.UseHttp);
             bool useHttp = false;
             if (useHttpVariable != null)
             {
@@ -106,7 +106,7 @@ namespace Galtefen.PowerShell.Commands
             // scope.
             SessionState.PSVariable.Set(new PSVariable("Galtefen_API_Creds", new PSCredential(Username, Password),
                 ScopedItemOptions.AllScope));
-            SessionState.PSVariable.Set(new PSVariable("global:GaltefenServerConnector", mgmtApi,
+            SessionState.PSVariable.Set(new PSVariable(PublicConst.GaltefenConnectorVariable, mgmtApi,
                 ScopedItemOptions.AllScope));
 
             WriteVerbose(AuditMessages.AuditConnectionSucceeded);

@@ -34,7 +34,7 @@ namespace Galtefen.PowerShell.Commands
 
         private void InitConnection()
         {
-            var galtefenServerConnector = (IMgmtApiService)SessionState.PSVariable.GetValue("global:GaltefenServerConnector");
+            var galtefenServerConnector = (IMgmtApiService)SessionState.PSVariable.GetValue(PublicConst.GaltefenConnectorVariable);
             MgmtApi = new MgmtApiErrorHandler(galtefenServerConnector);
         }
 
@@ -44,7 +44,7 @@ namespace Galtefen.PowerShell.Commands
         /// </summary>
         private void CheckSessionVariables()
         {
-            if (SessionState.PSVariable.GetValue("global:GaltefenServerConnector") != null)
+            if (SessionState.PSVariable.GetValue(PublicConst.GaltefenConnectorVariable) != null)
             {
                 return;
             }
@@ -146,7 +146,7 @@ namespace Galtefen.PowerShell.Commands
                 nonManagedVms.ForEach(vm =>
                 {
                     WriteError(new ErrorRecord(new ArgumentException(string.Format(Exceptions.VmIsNotInCloudError, vm)),
-                        ErrorId.ElementNotFound, ErrorCategory.ObjectNotFound, "VirtualMachine-" + vm));
+                        ErrorId.ElementNotFound, ErrorCategory.ObjectNotFound, PublicConst.VirtualMachine + vm));
                 });
             }
 
@@ -199,10 +199,10 @@ namespace Galtefen.PowerShell.Commands
         /// </summary>
         protected ManagedVmDescription GetManagedVmDescription(string vmId)
         {
-            WriteVerbose(string.Format(AuditMessages.AuditRestRequest, "Get", vmId));
+            WriteVerbose(string.Format(AuditMessages.AuditRestRequest, PublicConst.HttpGetMethod, vmId));
 
-            var numOfRetries = GetIntSessionVariable("RetryCount", 2);
-            var retryDelay = GetIntSessionVariable("RetryWaitTime", 10000);
+            var numOfRetries = GetIntSessionVariable(PublicConst.RetryCount, 2);
+            var retryDelay = GetIntSessionVariable(PublicConst.RetryWaitTime, 10000);
 
             var numberOfRetries = 0;
             ManagedVmDescription managedVmResponse = null;

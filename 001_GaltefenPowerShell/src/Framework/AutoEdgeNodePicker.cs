@@ -50,7 +50,7 @@ namespace Galtefen.PowerShell.Framework
                 {
                     return userEdgeNode;
                 }
-                return "NodeA";
+                return PublicConst.NodeA;
             }
             if (!string.IsNullOrEmpty(userEdgeNode))
             {
@@ -66,7 +66,7 @@ namespace Galtefen.PowerShell.Framework
             // With no subnets to match, the default is NodeA.
             if (!subnetList.Any())
             {
-                return "NodeA";
+                return PublicConst.NodeA;
             }
             var availabilityZone = AWSAvailabilityZone.GetAvailabilityZone(subnetList, userSubnet);
             parentCmdlet.WriteVerbose(string.Format(AuditMessages.AuditAvailabilityZone, availabilityZone));
@@ -75,9 +75,9 @@ namespace Galtefen.PowerShell.Framework
             // NodeB.
             if (string.IsNullOrEmpty(availabilityZone) || string.Equals(availabilityZone, edgeA.AvailabilityZone, System.StringComparison.OrdinalIgnoreCase))
             {
-                return "NodeA";
+                return PublicConst.NodeA;
             }
-            return "NodeB";
+            return PublicConst.NodeB;
         }
 
         private static bool IsSameEdgeNodesAZ(AwsCloudExtension awsCloudInfo)

@@ -16,18 +16,18 @@ namespace Galtefen.PowerShell.Framework
 
         public CloudExtensionDescription DescribeCe(string cloudExtensionId)
         {
-            return RunCeRequest<CloudExtensionDescription>(cloudExtensionId, "Get", "");
+            return RunCeRequest<CloudExtensionDescription>(cloudExtensionId, PublicConst.HttpGetMethod, "");
         }
 
         public IList<CloudExtensionDescription> DescribeCes()
         {
-            var response = mgmt.ExecuteMethod("Get", MgmtApiUrlPrefix.PublicApi, "cloudextensions/");
+            var response = mgmt.ExecuteMethod(PublicConst.HttpGetMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudExtensions);
             return SerializationUtils.Deserialize<List<CloudExtensionDescription>>(response);
         }
 
         public IList<SecurityGroup> DescribeCeSecurityGroups(string cloudExtensionId)
         {
-            var securityGroups = RunCeRequest<IList<SecurityGroup>>(cloudExtensionId, "Get", "securitygroups/");
+            var securityGroups = RunCeRequest<IList<SecurityGroup>>(cloudExtensionId, PublicConst.HttpGetMethod, PublicConst.SecurityGroupsPrefix);
             // An empty reply is turned into an empty list so callers can enumerate without a null
             // check; the other list lookups through RunCeRequest follow the same rule.
             return securityGroups ?? new List<SecurityGroup>();
@@ -35,25 +35,25 @@ namespace Galtefen.PowerShell.Framework
 
         public IList<ResourceGroup> DescribeCeResourceGroups(string cloudExtensionId)
         {
-            var resourceGroups = RunCeRequest<IList<ResourceGroup>>(cloudExtensionId, "Get", "cloud/azure/resourcegroups/");
+            var resourceGroups = RunCeRequest<IList<ResourceGroup>>(cloudExtensionId, PublicConst.HttpGetMethod, PublicConst.ResourceGroupsPrefix);
             return resourceGroups ?? new List<ResourceGroup>();
         }
 
         public IList<Subnet> DescribeCeSubnets(string cloudExtensionId)
         {
-            var subnets = RunCeRequest<IList<Subnet>>(cloudExtensionId, "Get", "subnets/");
+            var subnets = RunCeRequest<IList<Subnet>>(cloudExtensionId, PublicConst.HttpGetMethod, PublicConst.SubnetsPrefix);
             return subnets ?? new List<Subnet>();
         }
 
         public IList<InstanceType> GetAwsInstanceTypes(string cloudExtensionId)
         {
-            var instanceTypes = RunCeRequest<IList<InstanceType>>(cloudExtensionId, "Get", "cloud/aws/instancetypes");
+            var instanceTypes = RunCeRequest<IList<InstanceType>>(cloudExtensionId, PublicConst.HttpGetMethod, PublicConst.AwsInstanceTypes);
             return instanceTypes ?? new List<InstanceType>();
         }
 
         public IList<InstanceType> GetAzureVmSizes(string cloudExtensionId)
         {
-            var instanceTypes = RunCeRequest<IList<InstanceType>>(cloudExtensionId, "Get", "cloud/azure/vmsizes");
+            var instanceTypes = RunCeRequest<IList<InstanceType>>(cloudExtensionId, PublicConst.HttpGetMethod, PublicConst.AzureVmSizes);
             return instanceTypes ?? new List<InstanceType>();
         }
 
@@ -61,33 +61,33 @@ namespace Galtefen.PowerShell.Framework
         {
             // The leading slash here is harmless because RunCeRequest only adds one when it is
             // absent.
-            var machineTypes = RunCeRequest<IList<InstanceType>>(cloudExtensionId, "Get", "/cloud/gcp/machinetypes");
+            var machineTypes = RunCeRequest<IList<InstanceType>>(cloudExtensionId, PublicConst.HttpGetMethod, PublicConst.GcpMachineTypes);
             return machineTypes ?? new List<InstanceType>();
         }
 
         public CredentialsId SaveCredentials(string name, CloudCredentials credentials)
         {
             var body = SerializationUtils.Serialize(credentials);
-            var response = mgmt.ExecuteMethod("Put", MgmtApiUrlPrefix.PublicApi, "cloud/credentials/" + name, body, ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpPutMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudCredentials + name, body, ApiRequester);
             return SerializationUtils.Deserialize<CredentialsId>(response);
         }
 
         public TaskId SaveCloudDetails(CloudDetails cloudDetails)
         {
             var body = SerializationUtils.Serialize(cloudDetails);
-            var response = mgmt.ExecuteMethod("Post", MgmtApiUrlPrefix.PublicApi, "cloud/details/", body, ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudDetails, body, ApiRequester);
             return SerializationUtils.Deserialize<TaskId>(response);
         }
 
         public CredentialsDescription GetCredentials(string name)
         {
-            var response = mgmt.ExecuteMethod("Get", MgmtApiUrlPrefix.PublicApi, "cloud/credentials/" + name);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpGetMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudCredentials + name);
             return SerializationUtils.Deserialize<CredentialsDescription>(response);
         }
 
         public IList<CredentialsDescription> GetCredentials()
         {
-            var response = mgmt.ExecuteMethod("Get", MgmtApiUrlPrefix.PublicApi, "cloud/credentials/");
+            var response = mgmt.ExecuteMethod(PublicConst.HttpGetMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudCredentials);
             return SerializationUtils.Deserialize<IList<CredentialsDescription>>(response);
         }
 
@@ -97,7 +97,7 @@ namespace Galtefen.PowerShell.Framework
         /// </summary>
         public object RemoveCredentials(string name)
         {
-            mgmt.ExecuteMethod("Delete", MgmtApiUrlPrefix.PublicApi, "cloud/credentials/" + name);
+            mgmt.ExecuteMethod(PublicConst.HttpDeleteMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudCredentials + name);
             return null;
         }
 
@@ -155,43 +155,43 @@ namespace Galtefen.PowerShell.Framework
         private TaskId CreateCeInternal(CreateCloudExtensionRequest request)
         {
             var body = SerializationUtils.Serialize(request);
-            var response = mgmt.ExecuteMethod("Post", MgmtApiUrlPrefix.PublicApi, "cloudextensions/", body, ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudExtensions, body, ApiRequester);
             return SerializationUtils.Deserialize<TaskId>(response);
         }
 
         public TaskId StartCe(string ceId)
         {
-            return RunCeOperation(ceId, "operations/start");
+            return RunCeOperation(ceId, PublicConst.Start);
         }
 
         public TaskId StopCe(string ceId)
         {
-            return RunCeOperation(ceId, "operations/stop");
+            return RunCeOperation(ceId, PublicConst.Stop);
         }
 
         public TaskId DeleteCe(string ceId)
         {
-            return RunCeRequest<TaskId>(ceId, "Delete", "");
+            return RunCeRequest<TaskId>(ceId, PublicConst.HttpDeleteMethod, "");
         }
 
         public TaskId UpgradeCe(string ceId)
         {
-            return RunCeOperation(ceId, "operations/upgrade/");
+            return RunCeOperation(ceId, PublicConst.UpgradeCe);
         }
 
         public TaskId RepairCe(string ceId)
         {
-            return RunCeOperation(ceId, "operations/repair");
+            return RunCeOperation(ceId, PublicConst.Repair);
         }
         public TaskId ReconfigureCe(string ceId, ReconfigureCloudExtensionRequest req)
         {
             var body = SerializationUtils.Serialize(req);
-            return RunCeRequest<TaskId>(ceId, "Post", "operations/reconfigure", body);
+            return RunCeRequest<TaskId>(ceId, PublicConst.HttpPostMethod, PublicConst.Reconfigure, body);
         }
 
         private TaskId RunCeOperation(string ceId, string command)
         {
-            return RunCeRequest<TaskId>(ceId, "Post", command);
+            return RunCeRequest<TaskId>(ceId, PublicConst.HttpPostMethod, command);
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace Galtefen.PowerShell.Framework
             // The extension id is lower-cased here only; VmToCloudRequest builds the same
             // "cloudextensions/" prefix with the id as given, so the two paths can differ in case
             // for one id.
-            var uriSegment = "cloudextensions/" + ceId.ToLower() + operation;
+            var uriSegment = PublicConst.CloudExtensions + ceId.ToLower() + operation;
             var response = mgmt.ExecuteMethod(command, MgmtApiUrlPrefix.PublicApi, uriSegment, req, ApiRequester);
             return SerializationUtils.Deserialize<T>(response);
         }
@@ -225,68 +225,68 @@ namespace Galtefen.PowerShell.Framework
 
         public ManagedVmDescription DescribeManagedVm(string vmId)
         {
-            var uriSegment = "vms/" + vmId;
-            var response = mgmt.ExecuteMethod("Get", MgmtApiUrlPrefix.PublicApi, uriSegment, null, ApiRequester);
+            var uriSegment = PublicConst.VmsPrefix + vmId;
+            var response = mgmt.ExecuteMethod(PublicConst.HttpGetMethod, MgmtApiUrlPrefix.PublicApi, uriSegment, null, ApiRequester);
             return SerializationUtils.Deserialize<ManagedVmDescription>(response);
         }
 
         public TaskId StartManagedVm(string vmId)
         {
-            return VmOperation(vmId, "operations/start", null, ApiRequester);
+            return VmOperation(vmId, PublicConst.Start, null, ApiRequester);
         }
 
         public TaskId StopManagedVm(string vmId)
         {
-            return VmOperation(vmId, "operations/stop", null, ApiRequester);
+            return VmOperation(vmId, PublicConst.Stop, null, ApiRequester);
         }
 
         public TaskId RebootManagedVm(string vmId)
         {            
-            return VmOperation(vmId, "operations/reboot", null, ApiRequester);
+            return VmOperation(vmId, PublicConst.Reboot, null, ApiRequester);
         }
 
         public TaskId ReconfigureManagedVm(string vmId, ReconfigureVmRequest req)
         {
             var bodyContent = SerializationUtils.Serialize(req);              
-            return VmOperation(vmId, "operations/reconfigure", bodyContent, ApiRequester);
+            return VmOperation(vmId, PublicConst.Reconfigure, bodyContent, ApiRequester);
         }
 
         public TaskId StartManagedVmMigration(string vmId)
         {
-            return VmOperation(vmId, "operations/migrate", null, ApiRequester);
+            return VmOperation(vmId, PublicConst.Migrate, null, ApiRequester);
         }
 
         public TaskId StartPrepareToDetach(string vmId, TargetStorageSpec storageParams)
         {
             var bodyContent = SerializationUtils.Serialize(storageParams);
-            return VmOperation(vmId, "operations/preparetodetach", bodyContent, ApiRequester);
+            return VmOperation(vmId, PublicConst.PrepareToDetach, bodyContent, ApiRequester);
         }
 
         public TaskId StartDetach(string vmId, DetachVmRequest request)
         {
             var bodyContent = SerializationUtils.Serialize(request);
-            return VmOperation(vmId, "operations/detach", bodyContent, ApiRequester);
+            return VmOperation(vmId, PublicConst.Detach, bodyContent, ApiRequester);
         }
 
         public TaskId StopDetach(string vmId)
         {
-            return VmOperation(vmId, "operations/canceldetach", null, ApiRequester);
+            return VmOperation(vmId, PublicConst.CancelDetach, null, ApiRequester);
         }
 
         public TaskId StartUpgradeOs(string vmId)
         {
-            return VmOperation(vmId, "operations/upgradeOS", null, ApiRequester);
+            return VmOperation(vmId, PublicConst.UpgradeOs, null, ApiRequester);
         }
 
         public TaskId StopUpgradeOs(string vmId)
         {
-            return VmOperation(vmId, "operations/cancelUpgradeOS", null, ApiRequester);
+            return VmOperation(vmId, PublicConst.CancelUpgradeOs, null, ApiRequester);
         }
         public TaskId StartDetachCleanup(string vmId, bool force)
         {          
             // The force flag is sent as a query argument with bool.ToString, giving "True" or
             // "False".
-            return VmOperation(vmId, "operations/cleanup", null, new KeyValuePair<string, string>("force", force.ToString()), ApiRequester);
+            return VmOperation(vmId, PublicConst.CleanupVm, null, new KeyValuePair<string, string>(PublicConst.Force, force.ToString()), ApiRequester);
         }
 
         /// <summary>
@@ -347,7 +347,7 @@ namespace Galtefen.PowerShell.Framework
 
         private TaskId RunInCloudInternal(string ceId, MoveToCloudRequest request)
         {
-            return VmToCloudRequest(ceId, "operations/moveVm", request);
+            return VmToCloudRequest(ceId, PublicConst.MoveToCloud, request);
         }
 
         public TaskId OfflineMigrationGcp(string vmId, string ceId, string instanceType, string userSubnetId, string address, string edgeNode, TargetStorageSpec storageParams, List<string> networkTags, string targetInstanceName, string cloudDetailsName, string projectId, string serviceAccountId, bool useEphemeral, string publicIp, string osLicenseType, List<Tag> featureFlags)
@@ -371,19 +371,19 @@ namespace Galtefen.PowerShell.Framework
         private TaskId FullMigrationInternal(string ceId, MoveToCloudRequest request, TargetStorageSpec storageParams)
         {
             request.TargetStorageSpec = storageParams;
-            return VmToCloudRequest(ceId, "operations/fullMigrateVm", request);
+            return VmToCloudRequest(ceId, PublicConst.FullMigrate, request);
         }
 
         private TaskId OfflineMigrationInternal(string ceId, MoveToCloudRequest request, TargetStorageSpec storageParams)
         {
             request.TargetStorageSpec = storageParams;
-            return VmToCloudRequest(ceId, "operations/offlineMigrateVm", request);
+            return VmToCloudRequest(ceId, PublicConst.OfflineMigrate, request);
         }
         
         public TaskId RunOnPrem(string vmId, bool forceMoveBack)
         {
-            var arguments = new KeyValuePair<string, string>("force", forceMoveBack.ToString());
-            return VmOperation(vmId, "operations/return", null, arguments, ApiRequester);
+            var arguments = new KeyValuePair<string, string>(PublicConst.Force, forceMoveBack.ToString());
+            return VmOperation(vmId, PublicConst.Return, null, arguments, ApiRequester);
         }
 
         public TaskId CloneToGcpCloud(string vmId, string ceId, string instanceType, string userSubnetId, string address, string edgeNode, List<string> networkTags, string targetInstanceName, string projectId, string serviceAccountId, bool useEphemeral, string publicIp, string osLicenseType, List<Tag> featureFlags)
@@ -395,13 +395,13 @@ namespace Galtefen.PowerShell.Framework
 
         private TaskId TestCloneInternal(string ceId, MoveToCloudRequest request)
         {
-            return VmToCloudRequest(ceId, "operations/cloneVm", request);
+            return VmToCloudRequest(ceId, PublicConst.Clone, request);
         }
 
         public TaskId DeleteClone(string vmId, bool force)
         {
-            var arguments = new KeyValuePair<string, string>("force", force.ToString());
-            return VmOperation(vmId, "operations/deleteclone", null, arguments, ApiRequester);
+            var arguments = new KeyValuePair<string, string>(PublicConst.Force, force.ToString());
+            return VmOperation(vmId, PublicConst.DeleteClone, null, arguments, ApiRequester);
         }
 
         /// <summary>
@@ -412,11 +412,11 @@ namespace Galtefen.PowerShell.Framework
         {
             var body = SerializationUtils.Serialize(req);
             var response = mgmt.ExecuteMethod(
-                "Post", 
+                PublicConst.HttpPostMethod, 
                 MgmtApiUrlPrefix.PublicApi,
-                "vms/", 
+                PublicConst.VmsPrefix, 
                 body,
-                new KeyValuePair<string, string>("filterManagedVms", getOnlyManagedVms.ToString()),
+                new KeyValuePair<string, string>(PublicConst.FilterManagedVms, getOnlyManagedVms.ToString()),
                 ApiRequester);
 
             return SerializationUtils.Deserialize<ManagedVmDescriptionPage>(response).Content;
@@ -424,38 +424,38 @@ namespace Galtefen.PowerShell.Framework
 
         public HealthCheckResultDetails getManagmentHealthCheck()
         {
-            var response = mgmt.ExecuteMethod("Get", MgmtApiUrlPrefix.PublicApi, "/about/mgmthealthcheck", null, ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpGetMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.PathAboutMgmtHealthCheck, null, ApiRequester);
             return SerializationUtils.Deserialize<HealthCheckResultDetails>(response);
         }
 
         public CloudDetails GetCloudDetails(string cloudDetailsName)
         {
-            var response = mgmt.ExecuteMethod("Get", MgmtApiUrlPrefix.PublicApi, "cloud/details/" + cloudDetailsName, null, ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpGetMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudDetails + cloudDetailsName, null, ApiRequester);
             return SerializationUtils.Deserialize<CloudDetails>(response);
         }
 
         public TaskId RemoveCloudDetails(string cloudDetailsName)
         {
-            var response = mgmt.ExecuteMethod("Delete", MgmtApiUrlPrefix.PublicApi, "cloud/details/" + cloudDetailsName);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpDeleteMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudDetails + cloudDetailsName);
             return SerializationUtils.Deserialize<TaskId>(response);
         }
 
 
         public TaskId RepairCloudDetails(string cloudDetailsName)
         {
-            var response = mgmt.ExecuteMethod("Post", MgmtApiUrlPrefix.PublicApi, "cloud/details/" + cloudDetailsName + "/operations/repair");
+            var response = mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudDetails + cloudDetailsName + "/" + PublicConst.Repair);
             return SerializationUtils.Deserialize<TaskId>(response);
         }
 
         public IList<CloudDetails> GetCloudDetails()
         {
-            var response = mgmt.ExecuteMethod("Get", MgmtApiUrlPrefix.PublicApi, "cloud/details/", null, ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpGetMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudDetails, null, ApiRequester);
             return SerializationUtils.Deserialize<IList<CloudDetails>>(response);
         }
 
         public IList<MonitoredVm> GetUsageMonitoredVms()
         {
-            var response = mgmt.ExecuteMethod("Get", MgmtApiUrlPrefix.PublicApi, "recommendations/operations/listMonitoring", null, ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpGetMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.RecommendationsPrefix + PublicConst.ListMonitoring, null, ApiRequester);
             var vmStats = SerializationUtils.Deserialize<IList<MonitoredVm>>(response);
             return vmStats;
         }
@@ -470,8 +470,8 @@ namespace Galtefen.PowerShell.Framework
                 VmId = vmId
             };
             var body = SerializationUtils.Serialize(request);
-            var response = mgmt.ExecuteMethod("Post", MgmtApiUrlPrefix.PublicApi,
-                "recommendations/", body, ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi,
+                PublicConst.RecommendationsPrefix, body, ApiRequester);
             // The reply is a map keyed by VM id; the indexer throws KeyNotFoundException if the
             // server returns no entry for the id that was asked for.
             var desirialized_output = SerializationUtils.Deserialize<Dictionary<string, InstanceRecommendations>>(response);
@@ -488,20 +488,20 @@ namespace Galtefen.PowerShell.Framework
                 Zone = zone
             };
             var body = SerializationUtils.Serialize(request);
-            var response = mgmt.ExecuteMethod("Post", MgmtApiUrlPrefix.PublicApi,
-                "recommendations/", body, ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi,
+                PublicConst.RecommendationsPrefix, body, ApiRequester);
             var desirialized_output = SerializationUtils.Deserialize<Dictionary<string, InstanceRecommendations>>(response);
             return desirialized_output;
         }
 
         public object StartMonitorVm(List<string> vmId)
         {
-            return MonitorOperation(vmId, "operations/startMonitoring");
+            return MonitorOperation(vmId, PublicConst.StartMonitoring);
         }
 
         public object StopMonitorVm(List<string> vmId)
         {
-            return MonitorOperation(vmId, "operations/stopMonitoring");
+            return MonitorOperation(vmId, PublicConst.StopMonitoring);
         }
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace Galtefen.PowerShell.Framework
         public object MonitorOperation(List<string> vmId, string monitorOperator)
         {
             var body = SerializationUtils.Serialize(vmId);                
-            mgmt.ExecuteMethod("Post", MgmtApiUrlPrefix.PublicApi, "recommendations/" + monitorOperator, body, ApiRequester);
+            mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.RecommendationsPrefix + monitorOperator, body, ApiRequester);
             return null;
         }
 
@@ -523,14 +523,14 @@ namespace Galtefen.PowerShell.Framework
         {
             get
             {
-                return new KeyValuePair<string, string>("user", mgmt.PowershellUser);
+                return new KeyValuePair<string, string>(PublicConst.User, mgmt.PowershellUser);
             }
         }
 
         private TaskId VmToCloudRequest(string ceId, string operation, MoveToCloudRequest request)
         {
             var body = SerializationUtils.Serialize(request);
-            var response = mgmt.ExecuteMethod("Post", MgmtApiUrlPrefix.PublicApi, "cloudextensions/" + ceId + "/" + operation, body, ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.CloudExtensions + ceId + "/" + operation, body, ApiRequester);
             return SerializationUtils.Deserialize<TaskId>(response);
         }
 
@@ -540,7 +540,7 @@ namespace Galtefen.PowerShell.Framework
         /// </summary>
         private TaskId VmOperation(string vmId, string vmOperator, string bodyContent, params KeyValuePair<string, string>[] args)
         {
-            var response = mgmt.ExecuteMethod("Post", MgmtApiUrlPrefix.PublicApi, "vms/" + vmId + "/" + vmOperator, bodyContent, args);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.VmsPrefix + vmId + "/" + vmOperator, bodyContent, args);
             return SerializationUtils.Deserialize<TaskId>(response);
         }
 
@@ -548,38 +548,38 @@ namespace Galtefen.PowerShell.Framework
         {
             // The checksum goes as a query argument with no body; the server is expected to verify
             // the package against it.
-            var response = mgmt.ExecuteMethod("Post", MgmtApiUrlPrefix.PublicApi, "mgmt/upgrade/", null, new KeyValuePair<string, string>("checksum", checksum), ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.MgmtPrefix + PublicConst.UpgradePrefix, null, new KeyValuePair<string, string>(PublicConst.PackageChecksum, checksum), ApiRequester);
             return SerializationUtils.Deserialize<TaskId>(response);
         }
 
         public TaskId DownloadUpgradePackage(string packageUrl, string checksum)
         {
-            var response = mgmt.ExecuteMethod("Post", MgmtApiUrlPrefix.PublicApi, "mgmt/downloadupgradepackage/", null, new KeyValuePair<string, string>("url", packageUrl), new KeyValuePair<string, string>("checksum", checksum), ApiRequester);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.MgmtPrefix + PublicConst.UpgradePackageDownloadPrefix, null, new KeyValuePair<string, string>(PublicConst.PackageUrl, packageUrl), new KeyValuePair<string, string>(PublicConst.PackageChecksum, checksum), ApiRequester);
             return SerializationUtils.Deserialize<TaskId>(response);
         }
 
         public TaskDescriptionPage DescribeTasks()
         {
             // No requester argument is sent with this task listing, unlike most other calls.
-            var response = mgmt.ExecuteMethod("Get", MgmtApiUrlPrefix.PublicApi, "tasks/");
+            var response = mgmt.ExecuteMethod(PublicConst.HttpGetMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.TasksPrefix);
             return SerializationUtils.Deserialize<TaskDescriptionPage>(response);
         }
 
         public TaskDescription DescribeTask(string taskId)
         {
-            return RunTaskRequest(taskId, "Get");
+            return RunTaskRequest(taskId, PublicConst.HttpGetMethod);
         }
 
         public TaskDescriptionPage DescribeVmTasks(PageRequest pageRequest)
         {
             var body = SerializationUtils.Serialize(pageRequest);
-            var response = mgmt.ExecuteMethod("Post", MgmtApiUrlPrefix.PublicApi, "tasks/", body);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.TasksPrefix, body);
             return SerializationUtils.Deserialize<TaskDescriptionPage>(response);
         }
 
         public TaskDescription CancelTask(string taskId)
         {
-            return RunTaskRequest(taskId, "Delete");
+            return RunTaskRequest(taskId, PublicConst.HttpDeleteMethod);
         }
 
         /// <summary>
@@ -590,11 +590,11 @@ namespace Galtefen.PowerShell.Framework
             // Cancel is a Delete followed by a Get, so the caller receives the task's state after
             // the cancel request instead of the Delete reply; for any other command only the Get
             // runs.
-            if ("Delete".Equals(command))
+            if (PublicConst.HttpDeleteMethod.Equals(command))
             {
-                mgmt.ExecuteMethod("Delete", MgmtApiUrlPrefix.PublicApi, "tasks/" + taskId);
+                mgmt.ExecuteMethod(PublicConst.HttpDeleteMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.TasksPrefix + taskId);
             }
-            var response = mgmt.ExecuteMethod("Get", MgmtApiUrlPrefix.PublicApi, "tasks/" + taskId);
+            var response = mgmt.ExecuteMethod(PublicConst.HttpGetMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.TasksPrefix + taskId);
             return SerializationUtils.Deserialize<TaskDescription>(response);
         }
 
@@ -605,7 +605,7 @@ namespace Galtefen.PowerShell.Framework
         private string GetSuggestedName(string originalName, string cloudSuggestedname)
         {
             return mgmt.ExecuteMethod(
-                "Get", 
+                PublicConst.HttpGetMethod, 
                 MgmtApiUrlPrefix.PublicApi, 
                 cloudSuggestedname, 
                 null,
@@ -614,12 +614,12 @@ namespace Galtefen.PowerShell.Framework
 
         public string GetGcpSuggestedName(string originalName)
         {
-            return GetSuggestedName(originalName, "cloud/gcp/suggestedname");
+            return GetSuggestedName(originalName, PublicConst.GcpSuggestedName);
         }
 
         public string GetAzureSuggestedName(string originalName)
         {
-            return GetSuggestedName(originalName, "cloud/azure/suggestedname");
+            return GetSuggestedName(originalName, PublicConst.AzureSuggestedName);
         }
 
         /// <summary>
@@ -632,7 +632,7 @@ namespace Galtefen.PowerShell.Framework
             HttpClient client = mgmt.InitHttpClient(mediaType);
             // The form content is URL-encoded from the given pairs and posted under the
             // "galtefen/jmx/" path relative to the client's base address.
-            var httpResponseMessage = client.PostAsync("galtefen/jmx/" + jmxUri, new FormUrlEncodedContent(content)).Result;
+            var httpResponseMessage = client.PostAsync(PublicConst.Galtefen + PublicConst.JmxPrefix + jmxUri, new FormUrlEncodedContent(content)).Result;
             var result = httpResponseMessage.Content.ReadAsStringAsync().Result;
             return result;
         }

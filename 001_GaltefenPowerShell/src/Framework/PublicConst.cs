@@ -58,7 +58,7 @@ namespace Galtefen.PowerShell.Framework
         /// An empty prefix sends inner API paths directly under "galtefen/".
         /// </summary>
         public const string InnerApiPrefix = "";
-        public const string VmsPerfix = "vms/";
+        public const string VmsPrefix = "vms/";
         public const string TasksPrefix = "tasks/";
         public const string CloudExtensions = "cloudextensions/";
         public const string RecommendationsPrefix = "recommendations/";

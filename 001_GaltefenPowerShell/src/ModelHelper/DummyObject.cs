@@ -1,3 +1,5 @@
+using Galtefen.PowerShell.Framework;
+
 namespace Galtefen.PowerShell.ModelHelper
 {
     /// <summary>
@@ -15,7 +17,7 @@ namespace Galtefen.PowerShell.ModelHelper
         public string Id
         {
             get { return id; }
-            set { id = "VirtualMachine-" + value; }
+            set { id = PublicConst.VirtualMachine + value; }
         }
     }
 }

@@ -1,3 +1,4 @@
+using Galtefen.PowerShell.Framework;
 using Galtefen.PowerShell.Generated.Model;
 
 namespace Galtefen.PowerShell.ModelHelper
@@ -11,7 +12,7 @@ namespace Galtefen.PowerShell.ModelHelper
             // Only ids that StringUtils.IsVcVmId accepts get the prefix; other ids and null are
             // kept unchanged.
             Id = id != null && Galtefen.PowerShell.Utils.StringUtils.IsVcVmId(id) ?
-                "VirtualMachine-" + id : id;
+                PublicConst.VirtualMachine + id : id;
         }
 
        

@@ -35,7 +35,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
                 return false;
             }
 
-            WriteDebug(string.Format(auditOpMessage, "Get", CloudExtensionDescription.CloudExtensionId));
+            WriteDebug(string.Format(auditOpMessage, PublicConst.HttpGetMethod, CloudExtensionDescription.CloudExtensionId));
 
             return true;
         }

@@ -16,7 +16,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
     /// Cmdlet that lists cloud extensions, optionally narrowed to given datacenters and then to an
     /// exact name.
     /// </summary>
-    [Cmdlet(VerbsCommon.Get, "GallatecCe")]
+    [Cmdlet(VerbsCommon.Get, PublicConst.NounGallatecCe)]
     [OutputType(typeof(CloudExtensionDescriptionWrapper))]
     public class GetDescribeCE : PSCmdletCommon
     {
@@ -81,7 +81,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
                 // Extracted ids are already "datacenter-N", so the comparison target is
                 // "Datacenter-datacenter-N", compared ignoring case; e.g. id "datacenter-7"
                 // matches "DATACENTER-DATACENTER-7".
-                var filteredCeDescriptionList = ceDescriptionList.Where(ce => ("Datacenter-" + dcId).Equals(ce.DatacenterId, StringComparison.OrdinalIgnoreCase))
+                var filteredCeDescriptionList = ceDescriptionList.Where(ce => (PublicConst.Datacenter + dcId).Equals(ce.DatacenterId, StringComparison.OrdinalIgnoreCase))
                     .ToList();
                 if (!filteredCeDescriptionList.Any())
                 {

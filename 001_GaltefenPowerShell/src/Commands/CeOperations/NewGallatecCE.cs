@@ -18,7 +18,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
     /// Cmdlet that requests creation of a cloud extension once per valid datacenter id, or once
     /// with no datacenter when none is given, and writes the resulting task description.
     /// </summary>
-    [Cmdlet(VerbsCommon.New, "GallatecCe")]
+    [Cmdlet(VerbsCommon.New, PublicConst.NounGallatecCe)]
     [OutputType(typeof(CloudExtensionDescriptionWrapper))]
     public class NewGallatecCe : PSCmdletCommon
     {

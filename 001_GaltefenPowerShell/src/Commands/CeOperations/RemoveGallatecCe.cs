@@ -8,7 +8,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
     /// <summary>
     /// ConfirmImpact High makes PowerShell prompt by default before the delete.
     /// </summary>
-    [Cmdlet(VerbsCommon.Remove, "GallatecCe", ConfirmImpact = ConfirmImpact.High, SupportsShouldProcess = true)]
+    [Cmdlet(VerbsCommon.Remove, PublicConst.NounGallatecCe, ConfirmImpact = ConfirmImpact.High, SupportsShouldProcess = true)]
     public class RemoveGallatecCe : CeTaskOperation
     {
         protected override MgmtResult<TaskId> StartTask()

@@ -8,7 +8,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
     /// <summary>
     /// No confirmation: the base InternalShouldProcess always proceeds.
     /// </summary>
-    [Cmdlet(VerbsDiagnostic.Repair, "GallatecCe")]
+    [Cmdlet(VerbsDiagnostic.Repair, PublicConst.NounGallatecCe)]
     public class RepairGallatecCe : CeTaskOperation
     {
         protected override string AuditOpMessage => AuditMessages.AuditRepairGallatecCe;

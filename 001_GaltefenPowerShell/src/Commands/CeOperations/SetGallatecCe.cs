@@ -9,7 +9,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
     /// <summary>
     /// High impact, so a reconfigure prompts for confirmation by default.
     /// </summary>
-    [Cmdlet(VerbsCommon.Set, "GallatecCe", ConfirmImpact = ConfirmImpact.High, SupportsShouldProcess = true)]
+    [Cmdlet(VerbsCommon.Set, PublicConst.NounGallatecCe, ConfirmImpact = ConfirmImpact.High, SupportsShouldProcess = true)]
     public class SetGallatecCe : CeTaskOperation
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
     /// <summary>
     /// Starts without a confirmation prompt, because the base always proceeds.
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Start, "GallatecCe")]
+    [Cmdlet(VerbsLifecycle.Start, PublicConst.NounGallatecCe)]
     public class StartGallatecCe : CeTaskOperation
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
     /// <summary>
     /// High impact, so stopping prompts for confirmation by default.
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Stop, "GallatecCe", ConfirmImpact = ConfirmImpact.High, SupportsShouldProcess = true)]
+    [Cmdlet(VerbsLifecycle.Stop, PublicConst.NounGallatecCe, ConfirmImpact = ConfirmImpact.High, SupportsShouldProcess = true)]
     public class StopGallatecCe : CeTaskOperation
     {
         protected override MgmtResult<TaskId> StartTask()

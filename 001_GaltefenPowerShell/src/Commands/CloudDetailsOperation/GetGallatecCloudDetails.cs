@@ -12,7 +12,7 @@ namespace Galtefen.PowerShell.Commands.CloudDetailsOperation
     /// Cmdlet that writes stored cloud account details, either one named entry or every stored
     /// entry.
     /// </summary>
-    [Cmdlet(VerbsCommon.Get, "GallatecCloudDetails")]
+    [Cmdlet(VerbsCommon.Get, PublicConst.NounGallatecCloudDetails)]
     [OutputType(typeof(CloudDetails))]
     public class GetGallatecCloudDetails : PSCmdletCommon
     {

@@ -13,7 +13,7 @@ namespace Galtefen.PowerShell.Commands.CloudDetailsOperation
     /// management API.
     /// </summary>
     [OutputType(new Type[] { typeof(CloudDetails) })]
-    [Cmdlet(VerbsCommon.New, "GallatecCloudDetails")]
+    [Cmdlet(VerbsCommon.New, PublicConst.NounGallatecCloudDetails)]
     public class NewGallatecCloudDetails : PSCmdletCommon
     {
         [Parameter(Position = 0, Mandatory = true,

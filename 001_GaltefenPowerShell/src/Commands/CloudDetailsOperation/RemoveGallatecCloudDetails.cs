@@ -10,7 +10,7 @@ namespace Galtefen.PowerShell.Commands.CloudDetailsOperation
     /// <summary>
     /// Removes cloud details by name and waits for the resulting server task.
     /// </summary>
-    [Cmdlet(VerbsCommon.Remove, "GallatecCloudDetails")]
+    [Cmdlet(VerbsCommon.Remove, PublicConst.NounGallatecCloudDetails)]
     public class RemoveGallatecCloudDetails : PSCmdletCommon
     {
         [Parameter(Position = 0, Mandatory = true,

@@ -9,7 +9,7 @@ namespace Galtefen.PowerShell.Commands.CloudDetailsOperation
     /// Repairs cloud details by name; unlike removal, the result status is not checked before
     /// waiting.
     /// </summary>
-    [Cmdlet(VerbsDiagnostic.Repair, "GallatecCloudDetails")]
+    [Cmdlet(VerbsDiagnostic.Repair, PublicConst.NounGallatecCloudDetails)]
     public class RepairGallatecCloudDetails : PSCmdletCommon
     {
         [Parameter(Position = 0, Mandatory = true,

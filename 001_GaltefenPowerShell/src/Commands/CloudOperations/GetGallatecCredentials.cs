@@ -10,7 +10,7 @@ namespace Galtefen.PowerShell.Commands.CloudOperations
     /// Lists all credentials, or only the one named, writing each description to the pipeline.
     /// </summary>
     [OutputType(new Type[] { typeof(CredentialsDescription) })]
-    [Cmdlet(VerbsCommon.Get, "GallatecCredentials")]
+    [Cmdlet(VerbsCommon.Get, PublicConst.NounGallatecCredentials)]
     public class GetGallatecCredentials : PSCmdletCommon
     {
         [Parameter(Position = 0,

@@ -6,7 +6,7 @@ using Galtefen.PowerShell.Resources;
 namespace Galtefen.PowerShell.Commands.CloudOperations
 {
 
-    [Cmdlet(VerbsCommon.Get, "GallatecSuggestedName")]
+    [Cmdlet(VerbsCommon.Get, PublicConst.NounGallatecSuggestedName)]
     public class GetGallatecSuggestedName : PSCmdletCommon
     {
         /// <summary>

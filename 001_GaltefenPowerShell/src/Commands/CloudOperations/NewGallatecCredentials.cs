@@ -11,7 +11,7 @@ namespace Galtefen.PowerShell.Commands.CloudOperations
     /// Saves AWS or Azure credentials under CredentialsId and outputs the id returned.
     /// </summary>
     [OutputType(new Type[] { typeof(CredentialsId) })]
-    [Cmdlet(VerbsCommon.New, "GallatecCredentials")]
+    [Cmdlet(VerbsCommon.New, PublicConst.NounGallatecCredentials)]
     public class NewGallatecCredentials : PSCmdletCommon
     {
         [Parameter(Position = 0,

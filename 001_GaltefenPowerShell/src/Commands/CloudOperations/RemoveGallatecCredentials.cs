@@ -9,7 +9,7 @@ namespace Galtefen.PowerShell.Commands.CloudOperations
     /// <summary>
     /// Deletes stored credentials; success writes nothing to the pipeline and starts no task wait.
     /// </summary>
-    [Cmdlet(VerbsCommon.Remove, "GallatecCredentials")]
+    [Cmdlet(VerbsCommon.Remove, PublicConst.NounGallatecCredentials)]
     public class RemoveGallatecCredentials : PSCmdletCommon
     {
         [Parameter(Position = 0,

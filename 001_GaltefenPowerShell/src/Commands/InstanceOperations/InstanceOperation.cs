@@ -263,17 +263,17 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
         /// </summary>
         protected bool IsWriteIsolation(string storagePolicy)
         {
-            return string.Equals(storagePolicy, "WriteIsolation", StringComparison.OrdinalIgnoreCase);
+            return string.Equals(storagePolicy, PublicConst.WriteIsolation, StringComparison.OrdinalIgnoreCase);
         }
 
         protected PricingModel GetPricingModel(RunInCloudWithPricingModelParameters runInCloudContext)
         {
             // An absent pricing model type means on-demand, and any other value also falls through
             // to on-demand.
-            string pricingModelType = runInCloudContext.PricingModelType ?? "OnDemand";
+            string pricingModelType = runInCloudContext.PricingModelType ?? RunInCloudWithPricingModelParameters.OnDemand;
             switch (pricingModelType)
             {
-                case "OnDemand":
+                case RunInCloudWithPricingModelParameters.OnDemand:
                 default:
                     return new OnDemandPricingModel();
             }

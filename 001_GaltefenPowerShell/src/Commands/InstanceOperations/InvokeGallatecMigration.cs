@@ -16,7 +16,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// This is possible temporary solution in case NewGallatecVmIncCloud turns to be
     /// PowerShell only solution
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Invoke, "GallatecMigration")]
+    [Cmdlet(VerbsLifecycle.Invoke, PublicConst.NounNameFullMigration)]
     [UsedImplicitly]
     public class InvokeGallatecMigration : InstanceOperation<TaskId>, IDynamicParameters
     {
@@ -129,7 +129,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
                 if (string.IsNullOrEmpty(withWriteback.StoragePolicy))
                     return defaultWriteback;
 
-                return !string.Equals(withWriteback.StoragePolicy, "WriteIsolation",
+                return !string.Equals(withWriteback.StoragePolicy, PublicConst.WriteIsolation,
                     StringComparison.OrdinalIgnoreCase);
             }
 

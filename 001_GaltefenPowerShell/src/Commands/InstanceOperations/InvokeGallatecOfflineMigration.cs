@@ -8,7 +8,7 @@ using Galtefen.PowerShell.Framework.DynamicParameters;
 
 namespace Galtefen.PowerShell.Commands.InstanceOperations
 {
-    [Cmdlet(VerbsLifecycle.Invoke, "GallatecOfflineMigration")]
+    [Cmdlet(VerbsLifecycle.Invoke, PublicConst.NounNameOfflineMigration)]
     public class InvokeGallatecOfflineMigration : InvokeGallatecMigration
     {
         /// <summary>

@@ -9,7 +9,7 @@ using Galtefen.PowerShell.Framework.DynamicParameters.MoveGallatecVm;
 
 namespace Galtefen.PowerShell.Commands.InstanceOperations
 {
-    [Cmdlet(VerbsCommon.Move, "GallatecVm")]
+    [Cmdlet(VerbsCommon.Move, PublicConst.NounNameGallatecVm)]
     public class MoveGallatecVm : InstanceOperation<TaskId>, IDynamicParameters
     {
         [ValidateSet("Cloud", "Origin", IgnoreCase = true)]

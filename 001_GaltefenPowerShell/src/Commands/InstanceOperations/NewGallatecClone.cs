@@ -13,7 +13,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// <summary>
     /// This command runs new VM in the Cloud, not changing the status of the original VM.
     /// </summary>
-    [Cmdlet(VerbsCommon.New, "GallatecClone"),UsedImplicitly]
+    [Cmdlet(VerbsCommon.New, PublicConst.NounClone),UsedImplicitly]
     public class NewGallatecClone : InstanceOperation<TaskId>, IDynamicParameters
     {
         /// <summary>

@@ -12,7 +12,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// <summary>
     /// This command removes clone from the Workload Account in the Cloud.  
     /// </summary>
-    [Cmdlet(VerbsCommon.Remove, "GallatecClone", SupportsShouldProcess = true, ConfirmImpact = ConfirmImpact.High)]
+    [Cmdlet(VerbsCommon.Remove, PublicConst.NounClone, SupportsShouldProcess = true, ConfirmImpact = ConfirmImpact.High)]
     [UsedImplicitly]
     public class RemoveGallatecClone : InstanceOperation<TaskId>
     {

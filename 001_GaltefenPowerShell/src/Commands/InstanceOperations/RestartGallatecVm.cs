@@ -10,7 +10,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// <summary>
     /// This command restarts Gallatec managed VM in the cloud.
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Restart, "GallatecVm")]
+    [Cmdlet(VerbsLifecycle.Restart, PublicConst.NounNameGallatecVm)]
     [UsedImplicitly]
     public class RestartGallatecVm : InstanceOperation<TaskId>
     {

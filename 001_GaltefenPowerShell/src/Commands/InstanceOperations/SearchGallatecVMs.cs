@@ -10,7 +10,7 @@ using System.Linq;
 
 namespace Galtefen.PowerShell.Commands.InstanceOperations
 {
-    [Cmdlet(VerbsCommon.Get, "GallatecVm"), OutputType(typeof(ManagedVmDescriptionWrapper))]
+    [Cmdlet(VerbsCommon.Get, PublicConst.NounNameGallatecVm), OutputType(typeof(ManagedVmDescriptionWrapper))]
     public class SearchGallatecVMs : PSCmdletCommon
     {
         readonly List<String> vcVmIds = new List<string>();

@@ -12,7 +12,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// <summary>
     /// This command updates the moved-to-cloud Virtual Machine properties.
     /// </summary>
-    [Cmdlet(VerbsCommon.Set, "GallatecVm")]
+    [Cmdlet(VerbsCommon.Set, PublicConst.NounNameGallatecVm)]
     [UsedImplicitly]
     public class SetGallatecVm : InstanceOperation<TaskId>
     {

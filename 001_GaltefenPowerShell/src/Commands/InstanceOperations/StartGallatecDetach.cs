@@ -11,7 +11,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// <summary>
     /// This command switches Vm to run in the cloud with a new target instance type. 
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Start, "GallatecDetach")]
+    [Cmdlet(VerbsLifecycle.Start, PublicConst.NounNameDetach)]
     [UsedImplicitly]
     public class StartGallatecDetach : InstanceOperation<TaskId>
     {

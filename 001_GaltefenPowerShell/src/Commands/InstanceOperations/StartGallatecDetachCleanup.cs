@@ -13,7 +13,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// Vm is destroyed on the cloud (with option to handle similarly to RemoveVm operation). 
     /// Vm on the data center is powered off, unlocked and re-registered as non-managed Vm.
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Start, "GallatecDetachCleanup", SupportsShouldProcess = true, ConfirmImpact = ConfirmImpact.High)]
+    [Cmdlet(VerbsLifecycle.Start, PublicConst.NounNameDetachCleanup, SupportsShouldProcess = true, ConfirmImpact = ConfirmImpact.High)]
     [UsedImplicitly]
     public class StartGallatecDetachCleanup : InstanceOperation<TaskId>
     {

@@ -14,7 +14,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// A new storage type is chosen, what will be the new cloud type of the VM - a managed one or a native one.
     /// Detach instance type is stored for the duration and will be used when the final Detach command will be invoked.
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Start, "GallatecPrepareToDetach")]
+    [Cmdlet(VerbsLifecycle.Start, PublicConst.NounNamePrepareToDetach)]
     [UsedImplicitly]
     public class StartGallatecPrepareToDetach : InstanceOperation<TaskId>
     {

@@ -5,7 +5,7 @@ using Galtefen.PowerShell.Generated.Model;
 
 namespace Galtefen.PowerShell.Commands.InstanceOperations
 {
-    [Cmdlet(VerbsLifecycle.Start, "GallatecStorageMigration")]
+    [Cmdlet(VerbsLifecycle.Start, PublicConst.NounNameStorageMigration)]
     public class StartGallatecStorageMigration : InstanceOperation<TaskId>
     {
         protected override string OperationName => "Start-GallatecStorageMigration";

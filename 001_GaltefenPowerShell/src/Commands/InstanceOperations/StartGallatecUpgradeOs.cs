@@ -11,7 +11,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// User's workload will be in-accessible while the OS upgrade is being performed. 
     /// This operation should be blocked to avoid any potential data loss for the user.
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Start, "GallatecUpgradeOS")]
+    [Cmdlet(VerbsLifecycle.Start, PublicConst.NounNameUpgradeOs)]
     [UsedImplicitly]
     public class StartGallatecUpgradeOs : InstanceOperation<TaskId>
     {

@@ -5,7 +5,7 @@ using Galtefen.PowerShell.Generated.Model;
 
 namespace Galtefen.PowerShell.Commands.InstanceOperations
 {
-    [Cmdlet(VerbsLifecycle.Start, "GallatecVm")]
+    [Cmdlet(VerbsLifecycle.Start, PublicConst.NounNameGallatecVm)]
     public class StartGallatecVm : InstanceOperation<TaskId>
     {
         protected override string OperationName => "Start-GallatecVm";

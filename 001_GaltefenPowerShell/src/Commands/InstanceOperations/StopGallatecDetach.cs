@@ -11,7 +11,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// Stops a detach on each selected VM by its Gallatec id, using the operation name and async
     /// handling from InstanceOperation.
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Stop, "GallatecDetach")]
+    [Cmdlet(VerbsLifecycle.Stop, PublicConst.NounNameDetach)]
     public class StopGallatecDetach : InstanceOperation<TaskId>
     {
         protected override string OperationName { get { return "Stop-GallatecDetach"; } }

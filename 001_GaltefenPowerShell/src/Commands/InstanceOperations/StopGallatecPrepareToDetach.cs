@@ -9,7 +9,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// <summary>
     /// Reuses the StopGallatecDetach API call unchanged and only reports under its own operation name.
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Stop, "GallatecPrepareToDetach")]
+    [Cmdlet(VerbsLifecycle.Stop, PublicConst.NounNamePrepareToDetach)]
     public class StopGallatecPrepareToDetach : StopGallatecDetach
     {
         protected override string OperationName { get { return "Stop-GallatecPrepareToDetach"; } }

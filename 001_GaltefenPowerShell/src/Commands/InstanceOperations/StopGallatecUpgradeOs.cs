@@ -10,7 +10,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     /// The command stops upgrading OS of a Vm that was migrated to the cloud by VMWare. 
     /// User's workload will be accessible again.
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Stop, "GallatecUpgradeOS")]
+    [Cmdlet(VerbsLifecycle.Stop, PublicConst.NounNameUpgradeOs)]
     [UsedImplicitly]
     public class StopGallatecUpgradeOs : InstanceOperation<TaskId>
     {

@@ -5,7 +5,7 @@ using Galtefen.PowerShell.Generated.Model;
 
 namespace Galtefen.PowerShell.Commands.InstanceOperations
 {
-    [Cmdlet(VerbsLifecycle.Stop, "GallatecVm")]
+    [Cmdlet(VerbsLifecycle.Stop, PublicConst.NounNameGallatecVm)]
     public class StopGallatecVm : InstanceOperation<TaskId>
     {
         protected override string OperationName => "Stop-GallatecVm";

@@ -172,7 +172,7 @@ namespace Galtefen.PowerShell.Commands.RecommendationsOperations
         }
     }
 
-    [Cmdlet(VerbsLifecycle.Stop, "GallatecMonitorVm")]
+    [Cmdlet(VerbsLifecycle.Stop, PublicConst.NounNameGallatecMonitorVm)]
     public class StopMonitorVm : MonitorOperation
     {
         protected override void EndProcessing()
@@ -185,7 +185,7 @@ namespace Galtefen.PowerShell.Commands.RecommendationsOperations
         }
     }
 
-    [Cmdlet(VerbsLifecycle.Start, "GallatecMonitorVm")]
+    [Cmdlet(VerbsLifecycle.Start, PublicConst.NounNameGallatecMonitorVm)]
     public class StartMonitorVm : MonitorOperation
     {
         protected override void EndProcessing()

@@ -15,7 +15,7 @@ namespace Galtefen.PowerShell.Commands.TasksOperation
     /// Lists migration tasks: the ones named by Id, every task when neither Id nor Vm is given, or
     /// one VM's tasks when only Vm is given.
     /// </summary>
-    [Cmdlet(VerbsCommon.Get, "GallatecTask")]
+    [Cmdlet(VerbsCommon.Get, PublicConst.NounNameGallatecTask)]
     [OutputType(typeof(TaskDescriptionWrapper))]
     public class GetGallatecTask : BaseGallatecTask
     {
@@ -59,8 +59,7 @@ namespace Galtefen.PowerShell.Commands.TasksOperation
                 // The id is expected to carry the "VirtualMachine-" prefix; only its length is
                 // stripped, not checked, so an id shorter than the prefix throws here.
                 string vmId = property.Value.ToString();
-                string prefix = "VirtualMachine-";
-                fullVmId = vmId.Substring(prefix.Length);
+                fullVmId = vmId.Substring(PublicConst.VirtualMachine.Length);
             }
         }
 

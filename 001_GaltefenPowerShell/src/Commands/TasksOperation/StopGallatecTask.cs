@@ -13,7 +13,7 @@ namespace Galtefen.PowerShell.Commands.TasksOperation
     /// <summary>
     /// Cancels each listed task and writes the resulting task descriptions.
     /// </summary>
-    [Cmdlet(VerbsLifecycle.Stop, "GallatecTask")]
+    [Cmdlet(VerbsLifecycle.Stop, PublicConst.NounNameGallatecTask)]
     public class StopGallatecTask : BaseGallatecTask
     {
         protected override string OperationName

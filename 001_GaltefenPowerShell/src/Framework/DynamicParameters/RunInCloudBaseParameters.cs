@@ -40,7 +40,7 @@ namespace Galtefen.PowerShell.Framework.DynamicParameters
         /// case-insensitively, so "nodea" passes and is kept as typed.
         /// </summary>
         [Parameter(Mandatory = false, HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "runInCloudEdgeNode"), ValidateSet(new[] { "NodeA", "NodeB" }, IgnoreCase = true)]
+            HelpMessageResourceId = "runInCloudEdgeNode"), ValidateSet(PublicConst.NodeA, PublicConst.NodeB, IgnoreCase = true)]
         public string EdgeNode { get; set; }
 
         [Parameter(Mandatory = false, HelpMessageBaseName = "HelpMessages",

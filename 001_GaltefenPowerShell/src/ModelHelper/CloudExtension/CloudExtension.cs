@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Galtefen.PowerShell.Framework;
 using Galtefen.PowerShell.Generated.Model;
 using Galtefen.PowerShell.Utils;
 
@@ -72,7 +73,7 @@ namespace Galtefen.PowerShell.ModelHelper.CloudExtension
             State = cloudExtensionDescription.StateInfo.State;
             CurrentTaskId = cloudExtensionDescription.StateInfo.CurrentTask == null ? null : cloudExtensionDescription.StateInfo.CurrentTask.Value;
             // The datacenter id is prefixed, so an entity id of 12 becomes "Datacenter-12".
-            DatacenterId = "Datacenter-" + cloudExtensionDescription.OnPremInfo.EntityId;
+            DatacenterId = PublicConst.Datacenter + cloudExtensionDescription.OnPremInfo.EntityId;
             CloudInfo = cloudExtensionDescription.CloudInfo;
             HealthCheckResults = cloudExtensionDescription.StateInfo.HealthChecks;
             Size = cloudExtensionDescription.CloudInfo.Size;

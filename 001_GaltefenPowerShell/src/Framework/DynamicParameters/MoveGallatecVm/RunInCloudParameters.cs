@@ -7,7 +7,7 @@ namespace Galtefen.PowerShell.Framework.DynamicParameters.MoveGallatecVm
         /// <summary>
         /// Case-insensitive, so the stored string may differ in case from these names.
         /// </summary>
-        [ValidateSet(new[] { "Writeback", "WriteIsolation" }, IgnoreCase = true)]
+        [ValidateSet("Writeback", PublicConst.WriteIsolation, IgnoreCase = true)]
         [Parameter(Mandatory = false, HelpMessageBaseName = "HelpMessages",
             HelpMessageResourceId = "runInCloudStoragePolicy")]
         public string StoragePolicy { get; set; }

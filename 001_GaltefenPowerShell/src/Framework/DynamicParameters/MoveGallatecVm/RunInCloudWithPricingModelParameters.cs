@@ -11,7 +11,7 @@ namespace Galtefen.PowerShell.Framework.DynamicParameters.MoveGallatecVm
         public const string OnDemand = "OnDemand";
 
         [Parameter(Mandatory = false, HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "runInCloudPricingModelType"), ValidateSet(new[] { OnDemand }, IgnoreCase = true)]
+            HelpMessageResourceId = "runInCloudPricingModelType"), ValidateSet(OnDemand, IgnoreCase = true)]
         public string PricingModelType { get; set; }
 
         [Parameter(Mandatory = false, HelpMessageBaseName = "HelpMessages",
