@@ -8,7 +8,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
 {
     public abstract class CeOperation : PSCmdletCommon
     {
-        [Parameter(Position = 0, Mandatory = true, ValueFromPipeline = true, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "cloudExtensionId")]
+        [Parameter(Position = 0, Mandatory = true, ValueFromPipeline = true, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.cloudExtensionId))]
         public CloudExtensionDescriptionWrapper CloudExtensionDescription { get; set; }
 
         protected override void EndProcessing()

@@ -21,9 +21,9 @@ namespace Galtefen.PowerShell.Commands.CeOperations
     public class GetDescribeCE : PSCmdletCommon
     {
         [Parameter(Position = 0, Mandatory = false, ValueFromPipelineByPropertyName = true,
-            HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "getGallatecCeDatacenterId")]
+            HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.getGallatecCeDatacenterId))]
         public string[] DatacenterId { get; set; }
-        [Parameter(Position = 1, Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "getGallatecCeCloudExtensionName")]
+        [Parameter(Position = 1, Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.getGallatecCeCloudExtensionName))]
         public string Name { get; set; }
 
         protected override void ProcessRecord()

@@ -22,50 +22,50 @@ namespace Galtefen.PowerShell.Commands.CeOperations
     [OutputType(typeof(CloudExtensionDescriptionWrapper))]
     public class NewGallatecCe : PSCmdletCommon
     {
-        [Parameter(Position = 0, Mandatory = false, ValueFromPipelineByPropertyName = true, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeDatacenterId")]
+        [Parameter(Position = 0, Mandatory = false, ValueFromPipelineByPropertyName = true, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeDatacenterId))]
         public string[] DatacenterId { get; set; }
-        [Parameter(Position = 1, Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeName")]
+        [Parameter(Position = 1, Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeName))]
         public string Name { get; set; }
-        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeSize")]
+        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeSize))]
         public CeSize Size { get; set; }
-        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeWorkloadSubnet")]
+        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeWorkloadSubnet))]
         public string DefaultWorkloadSubnet { get; set; }
-        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeEdgeSubnet")]
+        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeEdgeSubnet))]
         public string CloudEdgeSubnet { get; set; }
-        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "ProxyHost")]
+        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.ProxyHost))]
         public string ProxyHost { get; set; }
-        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "ProxyPort")]
+        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.ProxyPort))]
         public int? ProxyPort { get; set; }
-        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "ProxyUseForData")]
+        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.ProxyUseForData))]
         public SwitchParameter ProxyUseForData { get; set; }
-        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "CustomTags")]
+        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.CustomTags))]
         public Hashtable CustomTags { get; set; }
 
-        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeInfraProject")]
+        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeInfraProject))]
         public string InfraProjectId { get; set; }
 
-        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeWorkloadProject")]
+        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeWorkloadProject))]
         public string DefaultInstanceProjectId { get; set; }
 
-        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeDefaultInstanceServiceAccountId")]
+        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeDefaultInstanceServiceAccountId))]
         public string DefaultInstanceServiceAccountId { get; set; }
 
-        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeSecondaryEdgeSubnet")]
+        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeSecondaryEdgeSubnet))]
         public string SecondaryCloudEdgeSubnet { get; set; }
 
-        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCePrimaryFrontendZone")]
+        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCePrimaryFrontendZone))]
         public string PrimaryFrontendZone { get; set; }
 
-        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeSecondaryFrontendZone")]
+        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeSecondaryFrontendZone))]
         public string SecondaryFrontendZone { get; set; }
 
-        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeInfraNetworkTags")]
+        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeInfraNetworkTags))]
         public string[] InfraNetworkTags { get; set; }
 
-        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeWorkloadDefaultNetworkTags")]
+        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeWorkloadDefaultNetworkTags))]
         public string[] WorkloadDefaultNetworkTags { get; set; }
 
-        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeServiceAccount")]
+        [Parameter(Mandatory = true, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeServiceAccount))]
         public string CloudEdgeServiceAccountId { get; set; }
 
         protected override void BeginProcessing()

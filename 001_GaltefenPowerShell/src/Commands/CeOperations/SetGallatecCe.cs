@@ -16,10 +16,10 @@ namespace Galtefen.PowerShell.Commands.CeOperations
         /// Left null when not given, so the request carries null rather than an empty list for that
         /// set of tags.
         /// </summary>
-        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeSecurityGroup")]
+        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeSecurityGroup))]
         public string[] InfraNetworkTags { get; set; }
 
-        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "newGallatecCeWorkloadSecurityGroup")]
+        [Parameter(Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.newGallatecCeWorkloadSecurityGroup))]
         public string[] WorkloadDefaultNetworkTags { get; set; }
 
         protected override string AuditOpMessage => AuditMessages.AuditReconfigureGallatecCe;

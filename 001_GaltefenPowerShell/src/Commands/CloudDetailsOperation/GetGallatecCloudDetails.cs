@@ -16,7 +16,7 @@ namespace Galtefen.PowerShell.Commands.CloudDetailsOperation
     [OutputType(typeof(CloudDetails))]
     public class GetGallatecCloudDetails : PSCmdletCommon
     {
-        [Parameter(Position = 0, Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "DetailsName")]
+        [Parameter(Position = 0, Mandatory = false, ValueFromPipelineByPropertyName = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.DetailsName))]
         public string DetailsName { get; set; }
 
         protected override void ProcessRecord()

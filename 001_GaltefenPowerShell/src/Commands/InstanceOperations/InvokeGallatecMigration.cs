@@ -31,13 +31,13 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
         public string StorageSpec { get; set; }
 
         [UsedImplicitly]
-        [Parameter(HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "prepareToDetachStorageSpec")]
+        [Parameter(HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.prepareToDetachStorageSpec))]
         public string DiskEncryptionKey { get; set; }
 
         [UsedImplicitly]
-        [Parameter(HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "prepareToDetachStorageSpec")]
+        [Parameter(HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.prepareToDetachStorageSpec))]
         public SwitchParameter EncryptDisk { get; set; }
 
         public virtual object GetDynamicParameters()

@@ -13,7 +13,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     public class MoveGallatecVm : InstanceOperation<TaskId>, IDynamicParameters
     {
         [ValidateSet("Cloud", "Origin", IgnoreCase = true)]
-        [Parameter(Position = 1, Mandatory = true, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "moveGallatecVmDirection")]
+        [Parameter(Position = 1, Mandatory = true, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.moveGallatecVmDirection))]
         public OperationType Destination { get; set; }
 
         private RunInCloudParameters runInCloudContext;

@@ -18,8 +18,8 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     {
         [UsedImplicitly]
         [Parameter(Mandatory = false,
-            HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "moveGallatecVmForceMoveBack")]
+            HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.moveGallatecVmForceMoveBack))]
         public SwitchParameter Force { get; set; }
 
         protected override Func<ManagedVmDescription, MgmtResult<TaskId>> Operation

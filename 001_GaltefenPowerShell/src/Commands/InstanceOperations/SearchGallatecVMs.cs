@@ -16,11 +16,11 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
         readonly List<String> vcVmIds = new List<string>();
         readonly List<string> vlstVmIds = new List<string>(); 
         [Parameter(Position = 0, Mandatory = false, ValueFromPipelineByPropertyName = true,
-            HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "virtualMachineId")]
+            HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.virtualMachineId))]
         public string[] Id { get; set; }
 
         [Parameter(Position = 1, Mandatory = false, ValueFromPipelineByPropertyName = false,
-            HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "virtualMachineId")]
+            HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.virtualMachineId))]
         public string[] GallatecId { get; set; }
 
         protected override void ProcessRecord()

@@ -18,26 +18,26 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     {
         [UsedImplicitly]
         [Parameter(Mandatory = false,
-            HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "runInCloudInstanceType")]
+            HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.runInCloudInstanceType))]
         public string InstanceType { get; set; }
 
         [UsedImplicitly]
         [Parameter(Mandatory = false,
-            HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "runInCloudSecurityGroups")]
+            HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.runInCloudSecurityGroups))]
         public List<string> SecurityGroupIds { get; set; }
 
         [UsedImplicitly]
         [Parameter(Mandatory = false,
-            HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "runInCloudSecurityGroups")]
+            HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.runInCloudSecurityGroups))]
         public List<string> NetworkTags { get; set; }
 
         [UsedImplicitly]
         [Parameter(Mandatory = false,
-            HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "runInCloudStoragePolicy")]
+            HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.runInCloudStoragePolicy))]
         public StoragePolicy? StoragePolicy { get; set; }
 
         protected override string OperationName => "Set-GallatecVm";

@@ -20,8 +20,8 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
         /// </summary>
         [UsedImplicitly]
         [Parameter(Position = 1, Mandatory = true,
-            HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "detachInstanceType")]
+            HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.detachInstanceType))]
         public string InstanceType { get; set; }
 
         protected override string OperationName => "Start-GallatecDetach";

@@ -19,8 +19,8 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     {
         [UsedImplicitly]
         [Parameter(Mandatory = false,
-            HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "moveGallatecVmForceMoveBack")]
+            HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.moveGallatecVmForceMoveBack))]
         public SwitchParameter Force { get; set; }
 
         protected override string OperationName => "Start-GallatecDetachCleanup";

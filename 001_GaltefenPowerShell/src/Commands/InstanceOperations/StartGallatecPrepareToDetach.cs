@@ -20,18 +20,18 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     {
         [UsedImplicitly]
         [Parameter(Mandatory = true,
-            HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "prepareToDetachStorageSpec")]
+            HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.prepareToDetachStorageSpec))]
         public string StorageSpec { get; set; }
 
         [UsedImplicitly]
-        [Parameter(HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "prepareToDetachStorageSpec")]
+        [Parameter(HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.prepareToDetachStorageSpec))]
         public string DiskEncryptionKey { get; set; }
 
         [UsedImplicitly]
-        [Parameter(HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "prepareToDetachStorageSpec")]
+        [Parameter(HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.prepareToDetachStorageSpec))]
         public SwitchParameter EncryptDisk { get; set; }
 
         protected override string OperationName => "Start-GallatecPrepareToDetach";

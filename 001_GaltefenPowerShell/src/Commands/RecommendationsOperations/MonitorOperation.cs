@@ -22,7 +22,7 @@ namespace Galtefen.PowerShell.Commands.RecommendationsOperations
         /// Virtual machine ids.
         /// </summary>
         [Parameter(Position = 0, Mandatory = true, ValueFromPipelineByPropertyName = true,
-            HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "virtualMachineId")]
+            HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.virtualMachineId))]
         [AllowEmptyCollection]
         public string[] Id { get; set; }
 
@@ -65,20 +65,20 @@ namespace Galtefen.PowerShell.Commands.RecommendationsOperations
         /// <summary>
         /// The project which the vm belong to.
         /// </summary>
-        [Parameter(Position = 1, Mandatory = true, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "project")]
+        [Parameter(Position = 1, Mandatory = true, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.project))]
         public string Project { get; set; }
 
         /// <summary>
         /// The zone which the vm belong to.
         /// </summary>
-        [Parameter(Position = 2, Mandatory = true, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "zone")]
+        [Parameter(Position = 2, Mandatory = true, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.zone))]
         public string Zone { get; set; }
 
         /// <summary>
         /// The CloudDetails name of the instance.
         /// </summary>
         [AllowEmptyCollection]
-        [Parameter(Position = 3, Mandatory = false, HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "CloudDetailsName")]
+        [Parameter(Position = 3, Mandatory = false, HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.CloudDetailsName))]
         public string CloudDetailsName { get; set; }
 
         protected override void EndProcessing()

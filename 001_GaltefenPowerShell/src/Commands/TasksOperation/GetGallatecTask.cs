@@ -22,8 +22,8 @@ namespace Galtefen.PowerShell.Commands.TasksOperation
         private PSObject vmPsObject;
         private string fullVmId;
 
-        [Parameter(Position = 1, Mandatory = false, ValueFromPipelineByPropertyName = true, HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "galtefenTaskId")]
+        [Parameter(Position = 1, Mandatory = false, ValueFromPipelineByPropertyName = true, HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.galtefenTaskId))]
         public string[] Id
         {
             get
@@ -36,8 +36,8 @@ namespace Galtefen.PowerShell.Commands.TasksOperation
             }
         }
 
-        [Parameter(Mandatory = false, HelpMessageBaseName = "HelpMessages",
-            HelpMessageResourceId = "virtualMachineId")]
+        [Parameter(Mandatory = false, HelpMessageBaseName = HelpMessageBaseName,
+            HelpMessageResourceId = nameof(HelpMessages.virtualMachineId))]
         public PSObject Vm
         {
             get

@@ -25,7 +25,7 @@ namespace Galtefen.PowerShell.Commands.TasksOperation
 		/// Task id
 		/// </summary>
         [Parameter(Position = 1, Mandatory = true, ValueFromPipelineByPropertyName = true,
-            HelpMessageBaseName = "HelpMessages", HelpMessageResourceId = "galtefenTaskId")]
+            HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.galtefenTaskId))]
         public string[] Id
         {
             // Id is a view over the base TaskIds, which ProcessRecord iterates over.
