@@ -201,25 +201,25 @@ namespace Galtefen.PowerShell.Commands
         {
             WriteVerbose(string.Format(AuditMessages.AuditRestRequest, PublicConst.HttpGetMethod, vmId));
 
-            var numOfRetries = GetIntSessionVariable(PublicConst.RetryCount, 2);
+            var retryCount = GetIntSessionVariable(PublicConst.RetryCount, 2);
             var retryDelay = GetIntSessionVariable(PublicConst.RetryWaitTime, 10000);
 
-            var numberOfRetries = 0;
+            var tries = 0;
             ManagedVmDescription managedVmResponse = null;
 
-            while (numberOfRetries < numOfRetries)
+            while (tries < retryCount)
             {
                 var response = MgmtApi.DescribeManagedVm(vmId);
 
                 if (Status.Failure.Equals(response.ResultStatus))
                 {
                     // The last failed try throws instead of sleeping.
-                    if (numberOfRetries + 1 >= numOfRetries)
+                    if (tries + 1 >= retryCount)
                     {
                         throw new CmdletInvocationException(response.ErrorInfo.ToString());
                     }
                     Thread.Sleep(retryDelay);
-                    numberOfRetries++;
+                    tries++;
                     continue;
                 }
 
@@ -232,22 +232,22 @@ namespace Galtefen.PowerShell.Commands
 
                 IDictionary<string, string> target = managedVmResponse.Target.ErrorDetails;
 
-                string isErrorRateLimitExceeded;
+                string errorMessage;
                 bool rateLimitError = target != null &&
-                        target.TryGetValue("ErrorMessage", out isErrorRateLimitExceeded) &&
-                        isErrorRateLimitExceeded != null && isErrorRateLimitExceeded.Contains("Too Many Requests");
+                        target.TryGetValue("ErrorMessage", out errorMessage) &&
+                        errorMessage != null && errorMessage.Contains("Too Many Requests");
                 if (!rateLimitError)
                 {
                     break;
                 }
 
                 // No sleep after the final rate-limited try, because the loop is about to end.
-                if (numberOfRetries + 1 < numOfRetries)
+                if (tries + 1 < retryCount)
                 {
                     Thread.Sleep(retryDelay);
                 }
 
-                numberOfRetries++;
+                tries++;
             }
             return managedVmResponse;
         }
@@ -258,10 +258,10 @@ namespace Galtefen.PowerShell.Commands
         private int GetIntSessionVariable(string variable, int defaultValue)
         {
             var result = defaultValue;
-            var df = SessionState.PSVariable.Get(variable);
-            if (df != null)
+            var sessionVariable = SessionState.PSVariable.Get(variable);
+            if (sessionVariable != null)
             {
-                result = (int) df.Value;
+                result = (int) sessionVariable.Value;
             }
 
             return result;
@@ -344,9 +344,9 @@ namespace Galtefen.PowerShell.Commands
         private void HandleMatch(string id, string vmIdReg, HashSet<string> workingQueue)
         {
             var matched = Regex.Match(id, vmIdReg);
-            var awsId = matched.Groups[0].Value;
-            WriteVerbose(string.Format(AuditMessages.AuditAddVmToWorkingQueue, awsId));
-            workingQueue.Add(awsId);
+            var matchedId = matched.Groups[0].Value;
+            WriteVerbose(string.Format(AuditMessages.AuditAddVmToWorkingQueue, matchedId));
+            workingQueue.Add(matchedId);
         }
 
         protected void GetTaskResult(MgmtResult<TaskId> result)

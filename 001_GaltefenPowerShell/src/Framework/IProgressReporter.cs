@@ -7,7 +7,7 @@ namespace Galtefen.PowerShell.Framework
     /// </summary>
     public interface IProgressReporter
     {
-        void WriteProgress(int p);
+        void WriteProgress(int percentComplete);
 
         void WriteDebug(string debugText);
 

@@ -19,18 +19,18 @@ namespace Galtefen.PowerShell.Framework
             this.name = name;
         }
 
-        public void WriteProgress(int p)
+        public void WriteProgress(int percentComplete)
         {
             // The record is created on first use and then reused, so every update redraws the same
             // progress bar (activity id 1) instead of stacking new ones.
             if (progressRecord == null)
             {
-                progressRecord = new ProgressRecord(1, name, string.Format(AuditMessages.AuditProgressPercentage, p));
+                progressRecord = new ProgressRecord(1, name, string.Format(AuditMessages.AuditProgressPercentage, percentComplete));
             }
 
             // Callers pass 0 to 100; that is the range ProgressRecord accepts for PercentComplete.
-            progressRecord.PercentComplete = p;
-            progressRecord.StatusDescription = string.Format(AuditMessages.AuditProgressPercentage, p);
+            progressRecord.PercentComplete = percentComplete;
+            progressRecord.StatusDescription = string.Format(AuditMessages.AuditProgressPercentage, percentComplete);
             stream.WriteProgress(progressRecord);
         }
 

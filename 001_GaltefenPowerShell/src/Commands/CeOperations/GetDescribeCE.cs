@@ -95,9 +95,9 @@ namespace Galtefen.PowerShell.Commands.CeOperations
         }
         private string ExtractDataCenterId(string id)
         {
-            var regex = Regex.Match(id.ToLower(), @"(^datacenter-datacenter\-\d+$)|(^datacenter\-\d+$)");
+            var match = Regex.Match(id.ToLower(), @"(^datacenter-datacenter\-\d+$)|(^datacenter\-\d+$)");
 
-            if (regex.Success)
+            if (match.Success)
             {
                 var dataCenterExtractedId = Regex.Match(id.ToLower(), @"datacenter\-\d+$").Groups[0].Value.ToLower();
                 WriteVerbose(string.Format(AuditMessages.AuditExtractDatacenterId, dataCenterExtractedId));

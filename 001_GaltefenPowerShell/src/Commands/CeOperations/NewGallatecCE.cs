@@ -213,9 +213,9 @@ namespace Galtefen.PowerShell.Commands.CeOperations
         /// </summary>
         private string ExtractDataCenterId(string id)
         {
-            var regex = Regex.Match(id.ToLower(), @"(^datacenter-datacenter\-\d+$)|(^datacenter\-\d+$)");
+            var match = Regex.Match(id.ToLower(), @"(^datacenter-datacenter\-\d+$)|(^datacenter\-\d+$)");
 
-            if (regex.Success)
+            if (match.Success)
             {
                 // The trailing-anchored match keeps only the last "datacenter-N" part of the
                 // doubled form.

@@ -43,8 +43,8 @@ namespace Galtefen.PowerShell.Commands.CloudOperations
                 this.WriteError(RebuildErrorRecord(result.ErrorInfo));
                 return;
             }
-            var credsResResponse = result.Response;
-            WriteResponse(credsResResponse);
+            var credentials = result.Response;
+            WriteResponse(credentials);
         }
         private void GetAllCredentials()
         {
@@ -57,17 +57,17 @@ namespace Galtefen.PowerShell.Commands.CloudOperations
 
             // Each description is written separately so the pipeline receives items, not one
             // collection.
-            foreach (var credsResResponse in result.Response)
+            foreach (var credentials in result.Response)
             {
-                WriteResponse(credsResResponse);
+                WriteResponse(credentials);
             }
         }
 
         // Writes the description to the verbose stream as text and to the output as an object.
-        private void WriteResponse(CredentialsDescription credsResResponse)
+        private void WriteResponse(CredentialsDescription credentials)
         {
-            this.WriteVerbose(credsResResponse.ToString());
-            this.WriteObject(credsResResponse);
+            this.WriteVerbose(credentials.ToString());
+            this.WriteObject(credentials);
         }
     }
 }

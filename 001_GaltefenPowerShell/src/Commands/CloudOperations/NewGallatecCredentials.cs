@@ -112,13 +112,13 @@ namespace Galtefen.PowerShell.Commands.CloudOperations
             // Skips saving when neither parameter set built credentials.
             if (creds != null)
             {
-                var out_creds = this.SaveCredentails(creds);
+                var savedCredentialsId = this.SaveCredentails(creds);
 
                 // A null result means the error was already written, so nothing is output.
-                if (out_creds != null)
+                if (savedCredentialsId != null)
                 {
-                    this.WriteVerbose(out_creds.ToString());
-                    this.WriteObject(out_creds);
+                    this.WriteVerbose(savedCredentialsId.ToString());
+                    this.WriteObject(savedCredentialsId);
                 }
             }
         }

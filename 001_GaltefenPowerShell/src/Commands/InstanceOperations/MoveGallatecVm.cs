@@ -136,7 +136,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
             // Subnet, writeback and edge node are settled once, before the loop, and reused for
             // every VM.
             var subnetId = GetSubnetId();
-            var recacheStorage = GetWriteback();
+            var writeback = GetWriteback();
             // Called for its validation only; the returned model is not used.
             BuildPricingModel();
             var targetNodeLabel = AutoEdgeNodePicker.AutoChooseEdgeNode(this, MgmtApi, runInCloudContext.EdgeNode, subnetId, runInCloudContext.CloudExtension);
@@ -153,7 +153,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
                             taskId = MgmtApi.RunInGcpCloud(
                                 vmId: vm, ceId: runInCloudContext.CloudExtension.CloudExtensionId, instanceType: runInCloudContext.InstanceType,
                                 userSubnetId: subnetId, address: runInCloudContext.StaticAddress, edgeNode: targetNodeLabel,
-                                writeback: recacheStorage, networkTags: runInCloudContext.NetworkTags, targetInstanceName: runInCloudContext.TargetInstanceName, cloudDetailsName: runInCloudContext.CloudDetailsName, projectId: runInCloudContext.ProjectId, serviceAccountId: runInCloudContext.ServiceAccountId, useEphemeral: runInCloudContext.UseEphemeralExternalIp.IsPresent, publicIp: runInCloudContext.PublicIp, osLicenseType: runInCloudContext.OsLicenseType, featureFlags: runInCloudContext.featureFlags);
+                                writeback: writeback, networkTags: runInCloudContext.NetworkTags, targetInstanceName: runInCloudContext.TargetInstanceName, cloudDetailsName: runInCloudContext.CloudDetailsName, projectId: runInCloudContext.ProjectId, serviceAccountId: runInCloudContext.ServiceAccountId, useEphemeral: runInCloudContext.UseEphemeralExternalIp.IsPresent, publicIp: runInCloudContext.PublicIp, osLicenseType: runInCloudContext.OsLicenseType, featureFlags: runInCloudContext.featureFlags);
                             break;
                         default:
                             // Only GCP is handled; any other provider fails each VM separately

@@ -14,7 +14,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
     public class SearchGallatecVMs : PSCmdletCommon
     {
         readonly List<String> vcVmIds = new List<string>();
-        readonly List<string> vlstVmIds = new List<string>(); 
+        readonly List<string> gallatecVmIds = new List<string>(); 
         [Parameter(Position = 0, Mandatory = false, ValueFromPipelineByPropertyName = true,
             HelpMessageBaseName = HelpMessageBaseName, HelpMessageResourceId = nameof(HelpMessages.virtualMachineId))]
         public string[] Id { get; set; }
@@ -53,7 +53,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
         {
             if (false == IsEmpty(GallatecId))
             {
-                vlstVmIds.AddRange(GallatecId);
+                gallatecVmIds.AddRange(GallatecId);
             }
         }
 
@@ -66,15 +66,15 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
                     FilteredVmSet = FilterManagedVms(vcVmIds, false, getVcenterVm: true);
                 }
 
-                if (false == IsEmpty(vlstVmIds))
+                if (false == IsEmpty(gallatecVmIds))
                 {
                     // AddRange assumes FilteredVmSet was already set, either earlier or by the
                     // base class, when only GallatecId was given.
-                    FilteredVmSet.AddRange(FilterManagedVms(vlstVmIds, false, getVcenterVm: false));
+                    FilteredVmSet.AddRange(FilterManagedVms(gallatecVmIds, false, getVcenterVm: false));
                 }
 
                 // With no ids at all, every managed VM is listed.
-                if (IsEmpty(vcVmIds) && IsEmpty(vlstVmIds))
+                if (IsEmpty(vcVmIds) && IsEmpty(gallatecVmIds))
                 {
                     FilteredVmSet = FilterManagedVms(null, false, getVcenterVm: true);
                 }

@@ -73,9 +73,9 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
                 {
                     ReconfigureVmRequest req;
 
-                    var vmOrigin = vm.Target;
+                    var vmTarget = vm.Target;
                     
-                    var vmtype = vmOrigin.GetType();
+                    var vmtype = vmTarget.GetType();
                     // Security groups apply only to AWS and Azure targets and network tags only to
                     // GCP. A mismatch for any VM ends the whole pipeline, even if earlier VMs were
                     // already reconfigured.

@@ -99,10 +99,10 @@ namespace Galtefen.PowerShell.Commands.RecommendationsOperations
                     return;
                 }
 
-                foreach (var osRecommendation in recommendationsManagementResult.Response)
+                foreach (var vmRecommendations in recommendationsManagementResult.Response)
                 {
-                    string vmId = osRecommendation.Key;
-                    var recommendations = osRecommendation.Value;
+                    string vmId = vmRecommendations.Key;
+                    var recommendations = vmRecommendations.Value;
                     var performanceOptimizedRecommendations = recommendations.PerformanceOptimized;
                     // A missing recommendation category turns into an empty list, so WriteObject
                     // writes nothing for it and throws no error.
