@@ -74,7 +74,7 @@ namespace Galtefen.PowerShell.Commands
             var vms = MgmtApi.GetVmIds(pageRequest, getOnlyManagedVms);
             if (Status.Success.Equals(vms.ResultStatus))
             {
-                return vms.Response.Select(v => v).ToList();
+                return vms.Response.ToList();
             }
             else
             {
@@ -159,13 +159,11 @@ namespace Galtefen.PowerShell.Commands
         /// </summary>
         protected static ErrorRecord RebuildErrorRecord(ErrorRecord errorRecord)
         {
-            var newError = new ErrorRecord(
+            return new ErrorRecord(
                 errorRecord.Exception,
                 errorRecord.FullyQualifiedErrorId,
                 errorRecord.CategoryInfo.Category,
                 errorRecord.TargetObject);
-
-            return newError;
         }
 
         /// <summary>
@@ -176,13 +174,11 @@ namespace Galtefen.PowerShell.Commands
         {
             var ex = new Exception("VM " + targetObject + ":" + errorRecord.Exception.Message, errorRecord.Exception);
 
-            var newError = new ErrorRecord(
+            return new ErrorRecord(
                 ex,
                 errorRecord.FullyQualifiedErrorId,
                 errorRecord.CategoryInfo.Category,
                 errorRecord.TargetObject);
-
-            return newError;
         }
 
         protected void GetVmRequest(string vmId)
@@ -393,8 +389,7 @@ namespace Galtefen.PowerShell.Commands
                 return null;
             }
 
-            TaskDescriptionWrapper resultTask = new TaskDescriptionWrapper(checkStatus.Response);
-            return resultTask;
+            return new TaskDescriptionWrapper(checkStatus.Response);
         }
     }
 }

@@ -317,8 +317,7 @@ namespace Galtefen.PowerShell.Framework
             if (runMode == RunMode.Normal)
             {
                 // Writeback true selects Writeback, false selects WriteIsolation.
-                var policy = writeback ? StoragePolicy.Writeback : StoragePolicy.WriteIsolation;
-                req.StoragePolicy = policy;
+                req.StoragePolicy = writeback ? StoragePolicy.Writeback : StoragePolicy.WriteIsolation;
             }
             
             return req;
@@ -456,8 +455,7 @@ namespace Galtefen.PowerShell.Framework
         public IList<MonitoredVm> GetUsageMonitoredVms()
         {
             var response = mgmt.ExecuteMethod(PublicConst.HttpGetMethod, MgmtApiUrlPrefix.PublicApi, PublicConst.RecommendationsPrefix + PublicConst.ListMonitoring, null, ApiRequester);
-            var vmStats = SerializationUtils.Deserialize<IList<MonitoredVm>>(response);
-            return vmStats;
+            return SerializationUtils.Deserialize<IList<MonitoredVm>>(response);
         }
 
         public InstanceRecommendations GetVmRecomendation(string vmId, string project, string zone)
@@ -474,8 +472,7 @@ namespace Galtefen.PowerShell.Framework
                 PublicConst.RecommendationsPrefix, body, ApiRequester);
             // The reply is a map keyed by VM id; the indexer throws KeyNotFoundException if the
             // server returns no entry for the id that was asked for.
-            var desirialized_output = SerializationUtils.Deserialize<Dictionary<string, InstanceRecommendations>>(response);
-            return desirialized_output[vmId];
+            return SerializationUtils.Deserialize<Dictionary<string, InstanceRecommendations>>(response)[vmId];
         }
 
         public Dictionary<string, InstanceRecommendations> GetVmRecommendation(List<string> instanceIds, string project, string zone, string cloudDetailsName)
@@ -490,8 +487,7 @@ namespace Galtefen.PowerShell.Framework
             var body = SerializationUtils.Serialize(request);
             var response = mgmt.ExecuteMethod(PublicConst.HttpPostMethod, MgmtApiUrlPrefix.PublicApi,
                 PublicConst.RecommendationsPrefix, body, ApiRequester);
-            var desirialized_output = SerializationUtils.Deserialize<Dictionary<string, InstanceRecommendations>>(response);
-            return desirialized_output;
+            return SerializationUtils.Deserialize<Dictionary<string, InstanceRecommendations>>(response);
         }
 
         public object StartMonitorVm(List<string> vmId)
@@ -633,8 +629,7 @@ namespace Galtefen.PowerShell.Framework
             // The form content is URL-encoded from the given pairs and posted under the
             // "galtefen/jmx/" path relative to the client's base address.
             var httpResponseMessage = client.PostAsync(PublicConst.Galtefen + PublicConst.JmxPrefix + jmxUri, new FormUrlEncodedContent(content)).Result;
-            var result = httpResponseMessage.Content.ReadAsStringAsync().Result;
-            return result;
+            return httpResponseMessage.Content.ReadAsStringAsync().Result;
         }
 
         private string FixOutputForDeserialization(string output)

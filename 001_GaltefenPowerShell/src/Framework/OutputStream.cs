@@ -45,9 +45,8 @@ namespace Galtefen.PowerShell.Framework
         {
             // The copy keeps the exception, error id and category, takes the given target object,
             // and drops other details of the source record.
-            var newRecord = new ErrorRecord(errorRecord.Exception, errorRecord.FullyQualifiedErrorId,
+            return new ErrorRecord(errorRecord.Exception, errorRecord.FullyQualifiedErrorId,
                 errorRecord.CategoryInfo.Category, targetObject);
-            return newRecord;
         }
     }
 }

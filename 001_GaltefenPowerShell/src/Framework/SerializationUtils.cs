@@ -54,8 +54,7 @@ namespace Galtefen.PowerShell.Framework
                 var resolver = Activator.CreateInstance(resolverForType);
                 resolversList.Add(resolver);
             }
-            var resolvers = resolversList.Select(resolver => (JsonConverter)resolver).ToArray();
-            return resolvers;
+            return resolversList.Select(resolver => (JsonConverter)resolver).ToArray();
         }
 
         public static string Serialize(object obj)
@@ -77,8 +76,7 @@ namespace Galtefen.PowerShell.Framework
         {
             // This is a plain text replace, so a string value containing "$type" in quotes is
             // renamed as well.
-            var fixedOutput = output.Replace("\"" + "$type" + "\"", "\"" + "_type" + "\"");
-            return fixedOutput;
+            return output.Replace("\"" + "$type" + "\"", "\"" + "_type" + "\"");
         }
     }
 

@@ -187,8 +187,7 @@ namespace Galtefen.PowerShell.Framework
 
         private static ErrorRecord RebuildErrorRecord(ErrorRecord errorRecord, object targetObject)
         {
-            var newErrorRecord = new ErrorRecord(errorRecord.Exception, errorRecord.FullyQualifiedErrorId, errorRecord.CategoryInfo.Category, errorRecord.TargetObject);
-            return newErrorRecord;
+            return new ErrorRecord(errorRecord.Exception, errorRecord.FullyQualifiedErrorId, errorRecord.CategoryInfo.Category, errorRecord.TargetObject);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Galtefen.PowerShell.ModelHelper
         public override void BindToName(Type serializedType, out string assemblyName, out string typeName)
         {
             assemblyName = null;
-            typeName = serializedType.Name.ToString();
+            typeName = serializedType.Name;
         }
     }
 }

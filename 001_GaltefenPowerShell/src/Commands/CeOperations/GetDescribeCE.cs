@@ -130,8 +130,7 @@ namespace Galtefen.PowerShell.Commands.CeOperations
                     ErrorId.ElementNotFound, ErrorCategory.InvalidResult, null));
                 return new List<CloudExtensionDescriptionWrapper>();
             }
-            var flatCeList = ConvertToFlatCEObject(ceDescriptions);
-            return flatCeList;
+            return ConvertToFlatCEObject(ceDescriptions);
         }
 
         private List<CloudExtensionDescriptionWrapper> ConvertToFlatCEObject(IList<CloudExtensionDescription> ceDescriptions)

@@ -12,7 +12,7 @@ namespace Galtefen.PowerShell.Commands.CloudDetailsOperation
     /// Creates AWS or Azure cloud details from the chosen parameter set and saves them through the
     /// management API.
     /// </summary>
-    [OutputType(new Type[] { typeof(CloudDetails) })]
+    [OutputType(typeof(CloudDetails))]
     [Cmdlet(VerbsCommon.New, PublicConst.NounGallatecCloudDetails)]
     public class NewGallatecCloudDetails : PSCmdletCommon
     {

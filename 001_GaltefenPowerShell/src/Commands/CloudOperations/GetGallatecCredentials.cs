@@ -9,7 +9,7 @@ namespace Galtefen.PowerShell.Commands.CloudOperations
     /// <summary>
     /// Lists all credentials, or only the one named, writing each description to the pipeline.
     /// </summary>
-    [OutputType(new Type[] { typeof(CredentialsDescription) })]
+    [OutputType(typeof(CredentialsDescription))]
     [Cmdlet(VerbsCommon.Get, PublicConst.NounGallatecCredentials)]
     public class GetGallatecCredentials : PSCmdletCommon
     {
@@ -43,8 +43,7 @@ namespace Galtefen.PowerShell.Commands.CloudOperations
                 this.WriteError(RebuildErrorRecord(result.ErrorInfo));
                 return;
             }
-            var credentials = result.Response;
-            WriteResponse(credentials);
+            WriteResponse(result.Response);
         }
         private void GetAllCredentials()
         {

@@ -10,7 +10,7 @@ namespace Galtefen.PowerShell.Commands.CloudOperations
     /// <summary>
     /// Saves AWS or Azure credentials under CredentialsId and outputs the id returned.
     /// </summary>
-    [OutputType(new Type[] { typeof(CredentialsId) })]
+    [OutputType(typeof(CredentialsId))]
     [Cmdlet(VerbsCommon.New, PublicConst.NounGallatecCredentials)]
     public class NewGallatecCredentials : PSCmdletCommon
     {

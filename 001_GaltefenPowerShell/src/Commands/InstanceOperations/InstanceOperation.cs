@@ -226,8 +226,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
         {
             TaskManager taskManager = new TaskManager(MgmtApi,
                 new ProgressReporterImpl(new OutputStream(this), taskName));
-            var finishedTasks = taskManager.BlockUntilTasksAreDone(tasks);
-            return finishedTasks;
+            return taskManager.BlockUntilTasksAreDone(tasks);
         }
 
         protected void WaitForTasksAndWriteVmObjects(IDictionary<string, string> vmOriginIdToTaskId,

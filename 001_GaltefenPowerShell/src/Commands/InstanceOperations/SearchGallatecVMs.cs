@@ -36,7 +36,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
 
         public bool IsEmpty(IList list)
         {
-            return (list == null || list.Count == 0) ? true : false;
+            return list == null || list.Count == 0;
         }
 
         void HandleVmIds()
@@ -45,7 +45,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
             {
                 // Id values are vSphere ids and must be normalized. GallatecId values are added as
                 // they are.
-                vcVmIds.AddRange(ConvertVsphereIdsToValid(Id.ToArray()));
+                vcVmIds.AddRange(ConvertVsphereIdsToValid(Id));
             }
         }
 

@@ -91,29 +91,23 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
                     // subclasses fall through to the unknown-type error.
                     if (vmtype == typeof(AwsInstanceInfo))
                     {
-                        var update = new AwsReconfigureVmRequest {
+                        req = new AwsReconfigureVmRequest {
                             InstanceType = InstanceType, StoragePolicy = StoragePolicy,
                             SecurityGroupIds = SecurityGroupIds };
-
-                        req = update;
                     }
 
                     else if (vmtype == typeof(AzureVmInfo))
                     {
                         // Unset parameters stay null; the request carries only what the user
                         // supplied.
-                        var update = new AzureReconfigureVmRequest { InstanceType = InstanceType, StoragePolicy = StoragePolicy,
+                        req = new AzureReconfigureVmRequest { InstanceType = InstanceType, StoragePolicy = StoragePolicy,
                             SecurityGroupIds = SecurityGroupIds};
-
-                        req = update;
                     }
 
                     else if (vmtype == typeof(GcpVmInfo))
                     {
-                        var update = new GcpReconfigureVmRequest { InstanceType = InstanceType, StoragePolicy = StoragePolicy,
+                        req = new GcpReconfigureVmRequest { InstanceType = InstanceType, StoragePolicy = StoragePolicy,
                             NetworkTags = NetworkTags };
-
-                        req = update;
                     }
 
                     else

@@ -40,7 +40,7 @@ namespace Galtefen.PowerShell.Commands.RecommendationsOperations
             }
             // vSphere ids are normalized before they are stored, so every later API call and
             // message uses the converted form.
-            Vms.AddRange(ConvertVsphereIdsToValid(Id).ToList());
+            Vms.AddRange(ConvertVsphereIdsToValid(Id));
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Galtefen.PowerShell.Commands.RecommendationsOperations
                     // A missing recommendation category turns into an empty list, so WriteObject
                     // writes nothing for it and throws no error.
                     var performanceOptimizedInstances = performanceOptimizedRecommendations == null ? new List<RecommendedInstance>() : performanceOptimizedRecommendations.RecommendedInstances;
-                    WriteObject(vmId, performanceOptimizedInstances, ModelHelper.RecommendationType.PerformanceOptimized, performanceOptimizedRecommendations == null ? (object)null : performanceOptimizedRecommendations.VmProvisioningInfo);
+                    WriteObject(vmId, performanceOptimizedInstances, ModelHelper.RecommendationType.PerformanceOptimized, performanceOptimizedRecommendations == null ? null : performanceOptimizedRecommendations.VmProvisioningInfo);
                 }
             }
             else
@@ -129,10 +129,10 @@ namespace Galtefen.PowerShell.Commands.RecommendationsOperations
                     var costOptimizedRecommendations = instanceRecommendations.Response.CostOptimized;
                     var costOptimizedInstances = costOptimizedRecommendations == null ? new List<RecommendedInstance>() : costOptimizedRecommendations.RecommendedInstances;
 
-                    WriteObject(vmId, performanceOptimizedInstances, ModelHelper.RecommendationType.PerformanceOptimized, performanceOptimizedRecommendations == null ? (object)null : performanceOptimizedRecommendations.VmProvisioningInfo);
+                    WriteObject(vmId, performanceOptimizedInstances, ModelHelper.RecommendationType.PerformanceOptimized, performanceOptimizedRecommendations == null ? null : performanceOptimizedRecommendations.VmProvisioningInfo);
                     // Cost-optimized wrappers receive VmUsageInfo, while performance-optimized
                     // ones receive VmProvisioningInfo.
-                    WriteObject(vmId, costOptimizedInstances, ModelHelper.RecommendationType.CostOptimized, costOptimizedRecommendations == null ? (object)null : costOptimizedRecommendations.VmUsageInfo);
+                    WriteObject(vmId, costOptimizedInstances, ModelHelper.RecommendationType.CostOptimized, costOptimizedRecommendations == null ? null : costOptimizedRecommendations.VmUsageInfo);
 
                 }
             }

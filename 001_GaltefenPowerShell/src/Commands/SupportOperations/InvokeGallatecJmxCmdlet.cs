@@ -66,8 +66,7 @@ namespace Galtefen.PowerShell.Commands.SupportOperations
                     // Every entry gets the same key "param". The server tells parameters apart
                     // only by their order.
                     string paramKey = "param";
-                    var haa = new KeyValuePair<string, string>(paramKey, parameter);
-                    paramsDictionary[index] = haa;
+                    paramsDictionary[index] = new KeyValuePair<string, string>(paramKey, parameter);
                 }
                 catch (System.Exception ex)
                 {
