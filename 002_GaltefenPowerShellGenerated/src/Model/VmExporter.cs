@@ -86,7 +86,6 @@ namespace Galtefen.PowerShell.Generated.Model
             // Equality is decided entirely by the base class comparison, so two exporters are
             // equal exactly when their inherited state compares equal.
             return 
-                base.Equals(other) &&
                 base.Equals(other);
         }
 

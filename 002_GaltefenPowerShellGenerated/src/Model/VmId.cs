@@ -80,7 +80,6 @@ namespace Galtefen.PowerShell.Generated.Model
             // Equality is delegated entirely to the base comparison, so no VmId-specific field
             // takes part.
             return 
-                base.Equals(other) &&
                 base.Equals(other);
         }
 

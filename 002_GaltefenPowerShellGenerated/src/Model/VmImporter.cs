@@ -81,7 +81,6 @@ namespace Galtefen.PowerShell.Generated.Model
 
             // Importer equality rests only on the base comparison of the inherited fields.
             return 
-                base.Equals(other) &&
                 base.Equals(other);
         }
 
