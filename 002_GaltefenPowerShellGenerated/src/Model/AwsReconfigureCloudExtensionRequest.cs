@@ -21,8 +21,6 @@ namespace Galtefen.PowerShell.Generated.Model
         /// </summary>
         [JsonConstructorAttribute]
         public AwsReconfigureCloudExtensionRequest() {
-            this.InfraSecurityGroupIds = InfraSecurityGroupIds;
-            this.WorkloadDefaultSecurityGroupId = WorkloadDefaultSecurityGroupId;
         }
         
         /// <summary>

@@ -21,8 +21,6 @@ namespace Galtefen.PowerShell.Generated.Model
         /// </summary>
         [JsonConstructorAttribute]
         public AzureReconfigureCloudExtensionRequest() {
-            this.InfraSecurityGroupId = InfraSecurityGroupId;
-            this.WorkloadDefaultSecurityGroupId = WorkloadDefaultSecurityGroupId;
         }
         
         /// <summary>

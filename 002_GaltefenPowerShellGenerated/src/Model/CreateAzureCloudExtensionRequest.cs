@@ -17,8 +17,6 @@ namespace Galtefen.PowerShell.Generated.Model
         [JsonConstructorAttribute]
         public CreateAzureCloudExtensionRequest() 
         {
-            
-            this.WorkloadDefaultResourceGroup = WorkloadDefaultResourceGroup;
         }
         /// <summary>
         /// Gets or Sets ClientId

@@ -32,11 +32,6 @@ namespace Galtefen.PowerShell.Generated.Model
         [JsonConstructorAttribute]
         public CreateCloudExtensionRequest() 
         {
-            
-            this.CeSize = this.CeSize;
-            this.DataCenterId = DataCenterId;
-            this.Proxy = Proxy;
-            this.CustomTags = CustomTags;
         }
         /// <summary>
         /// A reference to the &#x60;DataCenter&#x60; relation

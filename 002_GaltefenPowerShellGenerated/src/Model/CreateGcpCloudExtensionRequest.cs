@@ -17,12 +17,6 @@ namespace Galtefen.PowerShell.Generated.Model
         [JsonConstructorAttribute]
         public CreateGcpCloudExtensionRequest() 
         {
-            
-            this.DefaultInstanceProjectId = DefaultInstanceProjectId;
-            this.DefaultInstanceServiceAccountId = DefaultInstanceServiceAccountId;
-            this.InfraNetworkTags = InfraNetworkTags;
-            this.WorkloadDefaultNetworkTags = WorkloadDefaultNetworkTags;
-            this.CloudEdgeServiceAccountId = CloudEdgeServiceAccountId;
         }
         /// <summary>
         /// Gets or Sets PrimaryFrontendZone

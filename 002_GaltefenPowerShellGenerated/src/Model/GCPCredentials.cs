@@ -19,9 +19,6 @@ namespace Galtefen.PowerShell.Generated.Model {
         /// </summary>
         [JsonConstructorAttribute]
         public GCPCredentials() : base() {
-            // Initialize object (validated read-only) properties
-            this.Project = Project;
-
         }
         
         /// <summary>

@@ -19,12 +19,6 @@ namespace Galtefen.PowerShell.Generated.Model {
         /// </summary>
         [JsonConstructorAttribute]
         public GCPCredentialsDescription() : base() {
-            // Initialize object (validated read-only) properties
-            this.Project = Project;
-            // Both properties are still null at this point. Values come from deserialization
-            // afterwards.
-            this.ClientId = ClientId;
-
         }
         
         /// <summary>

@@ -19,19 +19,6 @@ namespace Galtefen.PowerShell.Generated.Model {
         /// </summary>
         [JsonConstructorAttribute]
         public GcpCloudExtension() : base() {
-            // Initialize object (validated read-only) properties
-            this.Region = Region;
-            // Each property still holds its default (null) when this constructor returns. The JSON
-            // deserializer fills the members from the payload after construction.
-            this.Network = Network;
-            this.BucketName = BucketName;
-            this.InfraNetworkTags = InfraNetworkTags;
-            this.WorkloadDefaultNetworkTags = WorkloadDefaultNetworkTags;
-            this.CloudEdgeServiceAccountId = CloudEdgeServiceAccountId;
-            this.InfraProjectId = InfraProjectId;
-            this.DefaultInstanceProjectId = DefaultInstanceProjectId;
-            this.DefaultInstanceServiceAccountId = DefaultInstanceServiceAccountId;
-
         }
         
         /// <summary>

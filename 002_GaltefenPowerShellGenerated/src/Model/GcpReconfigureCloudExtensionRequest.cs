@@ -21,8 +21,6 @@ namespace Galtefen.PowerShell.Generated.Model
         /// </summary>
         [JsonConstructorAttribute]
         public GcpReconfigureCloudExtensionRequest() {
-            this.InfraNetworkTags = InfraNetworkTags;
-            this.WorkloadDefaultNetworkTags = WorkloadDefaultNetworkTags;
         }
         
         /// <summary>

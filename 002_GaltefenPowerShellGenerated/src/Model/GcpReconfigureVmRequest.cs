@@ -19,9 +19,6 @@ namespace Galtefen.PowerShell.Generated.Model {
         /// </summary>
         [JsonConstructorAttribute]
         public GcpReconfigureVmRequest() : base() {
-            // Initialize object (validated read-only) properties
-            this.NetworkTags = NetworkTags;
-
         }
         
         /// <summary>

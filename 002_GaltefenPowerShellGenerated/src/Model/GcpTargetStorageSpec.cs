@@ -19,8 +19,6 @@ namespace Galtefen.PowerShell.Generated.Model {
         /// </summary>
         [JsonConstructorAttribute]
         public GcpTargetStorageSpec() : base() {
-            // Initialize object (validated read-only) properties
-            this.DiskType = DiskType;
         }
         
         /// <summary>

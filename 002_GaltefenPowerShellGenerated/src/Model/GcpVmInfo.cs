@@ -19,12 +19,6 @@ namespace Galtefen.PowerShell.Generated.Model {
         /// </summary>
         [JsonConstructorAttribute]
         public GcpVmInfo() : base() {
-            // Initialize object (validated read-only) properties
-            this.BucketName = BucketName;
-            // These still hold null at this point. Deserialization sets them afterwards.
-            this.ServiceAccounts = ServiceAccounts;
-            this.NetworkTags = NetworkTags;
-            this.SoleTenancyDetails = SoleTenancyDetails;
         }
         
         /// <summary>

@@ -19,10 +19,6 @@ namespace Galtefen.PowerShell.Generated.Model {
         /// </summary>
         [JsonConstructorAttribute]
         public GraphData() {
-            // Initialize object (validated read-only) properties
-            this.SeriesList = SeriesList;
-            // Both members are still null here and are filled by deserialization later.
-            this.Title = Title;
         }
         
         /// <summary>

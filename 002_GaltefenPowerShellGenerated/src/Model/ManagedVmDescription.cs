@@ -21,18 +21,6 @@ namespace Galtefen.PowerShell.Generated.Model
         [JsonConstructorAttribute]
         public ManagedVmDescription()
         {
-            
-            // Qualified Get for property Target to silence Resharper warnings.
-            Target = Target;
-            
-            // Qualified Get for property Origin to silence Resharper warnings.
-            Origin = Origin;
-            
-            // Qualified Get for property StateInfo to silence Resharper warnings.
-            StateInfo = StateInfo;
-            
-            // Qualified Get for property OperationLinks to silence Resharper warnings.
-            OperationLinks = OperationLinks;
         }
         
         /// <summary>

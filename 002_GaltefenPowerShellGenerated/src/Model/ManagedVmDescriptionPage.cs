@@ -21,9 +21,6 @@ namespace Galtefen.PowerShell.Generated.Model
         [JsonConstructorAttribute]
         public ManagedVmDescriptionPage()
         {
-            
-            // Qualified Get for property Content to silence Resharper warnings.
-            Content = Content;
         }
         
         /// <summary>

@@ -21,8 +21,6 @@ namespace Galtefen.PowerShell.Generated.Model
         [JsonConstructorAttribute]
         public MonitoredVm()
         {
-            // Qualified Get for property VmId to silence Resharper warnings.
-            this.VmId = VmId;
         }
         
         /// <summary>

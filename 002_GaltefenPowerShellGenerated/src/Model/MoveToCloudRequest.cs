@@ -38,27 +38,6 @@ namespace Galtefen.PowerShell.Generated.Model
         [JsonConstructorAttribute]
         public MoveToCloudRequest()
         {
-            
-            // Qualified Get for property CloudDetailsName to silence Resharper warnings.
-            CloudDetailsName = CloudDetailsName;
-            
-            // Qualified Get for property SubnetId to silence Resharper warnings.
-            SubnetId = SubnetId;
-            
-            // Qualified Get for property StaticAddress to silence Resharper warnings.
-            StaticAddress = StaticAddress;
-            
-            // Qualified Get for property StoragePolicy to silence Resharper warnings.
-            this.StoragePolicy = StoragePolicy;
-            
-            // Qualified Get for property TargetStorageSpec to silence Resharper warnings.
-            this.TargetStorageSpec = TargetStorageSpec;
-            
-            // Qualified Get for property CustomTags to silence Resharper warnings.
-            CustomTags = CustomTags;
-            
-            // Qualified Get for property TargetInstanceName to silence Resharper warnings.
-            TargetInstanceName = TargetInstanceName;
         }
         
         /// <summary>

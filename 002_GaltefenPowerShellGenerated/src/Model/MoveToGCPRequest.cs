@@ -22,36 +22,6 @@ namespace Galtefen.PowerShell.Generated.Model
         [JsonConstructorAttribute]
         public MoveToGCPRequest()
         {
-            
-            // Qualified Get for property UseEphemeralExternalIp to silence Resharper warnings.
-            UseEphemeralExternalIp = UseEphemeralExternalIp;
-            
-            // Qualified Get for property NetworkTags to silence Resharper warnings.
-            NetworkTags = NetworkTags;
-            
-            // Qualified Get for property PublicIp to silence Resharper warnings.
-            PublicIp = PublicIp;
-            
-            // Qualified Get for property OsLicenseType to silence Resharper warnings.
-            OsLicenseType = OsLicenseType;
-            
-            // Qualified Get for property ProjectId to silence Resharper warnings.
-            ProjectId = ProjectId;
-            
-            // Qualified Get for property ServiceAccountId to silence Resharper warnings.
-            ServiceAccountId = ServiceAccountId;
-            
-            // Qualified Get for property SoleTenancyDetails to silence Resharper warnings.
-            this.SoleTenancyDetails = SoleTenancyDetails;
-            
-            // Qualified Get for property EnableSecureBoot to silence Resharper warnings.
-            EnableSecureBoot = EnableSecureBoot;
-            
-            // Qualified Get for property AdditionalLicenses to silence Resharper warnings.
-            AdditionalLicenses = AdditionalLicenses;
-            
-            // Qualified Get for property FeatureFlags to silence Resharper warnings.
-            FeatureFlags = FeatureFlags;
         }
         
         /// <summary>

@@ -21,12 +21,6 @@ namespace Galtefen.PowerShell.Generated.Model
         [JsonConstructorAttribute]
         public NicConfig()
         {
-            
-            // Qualified Get for property Name to silence Resharper warnings.
-            Name = Name;
-            
-            // Qualified Get for property Config to silence Resharper warnings.
-            Config = Config;
         }
         
         /// <summary>

@@ -77,17 +77,6 @@ namespace Galtefen.PowerShell.Generated.Model
         [Newtonsoft.Json.JsonConstructorAttribute]
         public VmProvisioningInfo()
         {
-            // Each property is assigned to itself, so all of them stay at their defaults of null.
-            // Newtonsoft then fills them through the setters after construction.
-            this.VmId = this.VmId;
-            this.VmName = VmName;
-            this.Firmware = Firmware;
-            this.CpuCount = CpuCount;
-            this.MemorySizeGB = MemorySizeGB;
-            this.DiskCount = DiskCount;
-            this.CommittedStorageBytes = CommittedStorageBytes;
-            this.OsName = OsName;
-            this.OsId = OsId;
         }
         
         

@@ -66,19 +66,6 @@ namespace Galtefen.PowerShell.Generated.Model {
         [JsonConstructor]
         public VmStateDescription()
         {
-            this.CloudExtension = CloudExtension;
-            this.CloudInstanceState = this.CloudInstanceState;
-            this.PreferredEdgeNode = PreferredEdgeNode;
-            this.ActualEdgeNode = ActualEdgeNode;
-            this.Id = Id;
-            this.MigrationState = this.MigrationState;
-            this.RunMode = this.RunMode;
-            this.State = State;
-            this.ActiveTasks = ActiveTasks;
-            this.UncommittedWrites = UncommittedWrites;
-            this.StoragePolicy = this.StoragePolicy;
-            this.VmImporter = this.VmImporter;
-            this.VmExporter = this.VmExporter;
         }
         
 
