@@ -129,8 +129,7 @@ namespace Galtefen.PowerShell.Commands.InstanceOperations
                 if (string.IsNullOrEmpty(withWriteback.StoragePolicy))
                     return defaultWriteback;
 
-                return !string.Equals(withWriteback.StoragePolicy, PublicConst.WriteIsolation,
-                    StringComparison.OrdinalIgnoreCase);
+                return !IsWriteIsolation(withWriteback.StoragePolicy);
             }
 
             return false;
